@@ -240,7 +240,7 @@ namespace GMusicBox
                 mbi[targetlist].MusicBasicInfos.Add(mi);
                 // tags, the shuffle "already played" flags, is resized to match the target list's
                 // new song count.
-                tags = Redim(tags, mbi[targetlist].MusicBasicInfos.Count);
+                tags = (bool[])Redim(tags, mbi[targetlist].MusicBasicInfos.Count);
                 // The song view is refreshed only if it is currently showing the target playlist.
                 if (selltype == 0 && selindex == targetlist) lvwLists_SelectedIndexChanged(lvwLists, null);
                 ShowPlayingArrow(true);
@@ -264,7 +264,7 @@ namespace GMusicBox
                 if (File.Exists(dwrr[i].SavePath))
                     File.Copy(dwrr[i].SavePath, GetCachePath(mi), true);
                 mbi[targetlist].MusicBasicInfos.Add(mi);
-                tags = Redim(tags,mbi[targetlist].MusicBasicInfos.Count);
+                tags = (bool[])Redim(tags,mbi[targetlist].MusicBasicInfos.Count);
                 if(selltype==0) lvwLists_SelectedIndexChanged(lvwLists, null);
                 ShowPlayingArrow(true);
             }

@@ -107,7 +107,7 @@ namespace GMusicBox
                                 }
                         mbi[addtindex].MusicBasicInfos.AddRange(Newinfos.ToArray());
                         // tags grows by every result, duplicates included.
-                        tags = Redim(tags, tags.Length + f.results.Length);
+                        tags = (bool[])Redim(tags, tags.Length + f.results.Length);
                         // The rebuild below returns early with no selected list, so one is forced
                         // first.
                         if (lvwLists.SelectedItems.Count == 0) lvwLists.Items[0].Selected = true;

@@ -1,5 +1,4 @@
 using AxWMPLib;
-using GMusicBox.Properties;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

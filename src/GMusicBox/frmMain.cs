@@ -2,8 +2,8 @@
  * Declares the state of the main player form: the Windows Forms controls, menus, timers,
  * background workers and Windows Media Player ActiveX host it lays out, then plain fields for
  * lists, the current song, flags and helper windows, and the Dispose override that releases them.
- * No field here has an initializer, so every reference starts as null, every number as 0 and every
- * flag as false until assigned. Dispose releases the designer's component container first and only
+ * The lists, the downloader, the hotkey slots and devmode have initializers; every other reference
+ * starts as null, every number as 0 and every flag as false until assigned. Dispose releases the designer's component container first and only
  * then hands off to the base Form, so whatever that container holds is freed before the form's own
  * handle and child controls.
  */
@@ -223,12 +223,12 @@ namespace GMusicBox
         internal System.Windows.Forms.ContextMenu mnuNotify;
         //声明
 
-        List<MusicListInfo> mbi;
+        List<MusicListInfo> mbi = new List<MusicListInfo>();
         /// <summary>
         /// Fields from here on have no access modifier and are therefore private to frmMain.
         /// </summary>
-        List<MusicListInfo> chart;
-        List<MusicTopiclistingdirInfo> mti;
+        List<MusicListInfo> chart = new List<MusicListInfo>();
+        List<MusicTopiclistingdirInfo> mti = new List<MusicTopiclistingdirInfo>();
         MusicBasicInfo playing;
         int playingi;
         int playingl;
@@ -247,7 +247,7 @@ namespace GMusicBox
         /// </summary>
         Point mouse_offset;
         bool showedtip;
-        bool devmode;
+        bool devmode = Program.devmode;
         bool waitforbuffer;
         bool codepause;
         bool closed;
@@ -274,19 +274,18 @@ namespace GMusicBox
 
         /// <summary>
         /// fder is public so other classes can reach the downloader window; the other window and
-        /// helper references here are private and stay null until assigned, so any use must come
-        /// after they are set.
+        /// helper references here are private, and all but mder stay null until assigned, so any
+        /// use must come after they are set.
         /// </summary>
         public frmDownloader fder;
         frmPlayTip fpt;
         frmMini fm;
-        MusicDownloader mder;
+        MusicDownloader mder = new MusicDownloader();
         HotKey hotkey;
         /// <summary>
-        /// Null until assigned, like tags; its length is fixed by whichever array is first stored
-        /// in it.
+        /// Ten slots: the seven hotkeys from HotKeys, then the media-key slots 7 to 9.
         /// </summary>
-        int[] hotkeys;
+        int[] hotkeys = new int[10];
 
         //Form overrides dispose to clean up the component list.
         protected override void Dispose(bool disposing)
