@@ -1,0 +1,70 @@
+/*
+ * Shows the lines of one Lyric, one a row, in a read-only text box.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace GMusicBox
+{
+    public class frmLyrics : Form
+    {
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.TextBox textBox1;
+
+        /// <summary>
+        /// Texts starts with the blank line at time 0 and ends with the blank end marker, so the
+        /// joined text is trimmed.
+        /// </summary>
+        public frmLyrics(Lyric lrc)
+        {
+            InitializeComponent();
+            textBox1.Text = string.Join("\r\n", lrc.Texts.ToArray()).Trim();
+            textBox1.Select(0, 0);
+        }
+
+        /// <summary>
+        /// Disposes designer components along with the form.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.SuspendLayout();
+            // 
+            // textBox1
+            // 
+            this.textBox1.BackColor = System.Drawing.Color.White;
+            this.textBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBox1.Location = new System.Drawing.Point(0, 0);
+            this.textBox1.Multiline = true;
+            this.textBox1.Name = "textBox1";
+            this.textBox1.ReadOnly = true;
+            this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.textBox1.Size = new System.Drawing.Size(300, 400);
+            this.textBox1.TabIndex = 0;
+            // 
+            // frmLyrics
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(300, 400);
+            this.Controls.Add(this.textBox1);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmLyrics";
+            this.ShowIcon = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "歌词";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
