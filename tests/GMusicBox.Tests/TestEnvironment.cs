@@ -35,9 +35,7 @@ namespace GMusicBox.Tests
                 string user = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GMusicBox");
                 Directory.CreateDirectory(user);
                 File.WriteAllText(Path.Combine(user, "true"), "");
-                Settings config = new Settings(Settings.SettingSavePath + @"\Config\Configs\Config.xml");
-                config.WriteIfNotExist("SearchCount", "50");
-                config.WriteAllSettings();
+                Program.CheckConfig();
 
                 TcpListener l = new TcpListener(IPAddress.Loopback, 0);
                 l.Start();

@@ -1,0 +1,135 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using AxWMPLib;
+using GMusicBox;
+using WMPLib;
+using Xunit;
+
+namespace GMusicBox.Tests
+{
+    /// <summary>
+    /// Jobs 1 to 4: start, search, play a song, playback controls, each through the main window
+    /// as Program makes it.
+    /// </summary>
+    public class PlayerJobTests
+    {
+        static frmMain Main { get { return Ui.Main; } }
+        static AxWindowsMediaPlayer Wmp { get { return Main.wmp; } }
+
+        [Fact]
+        public void FirstStartSeedsTheConfigAndDevModeMarksTheTitle()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "GMusicBox.Start." + Guid.NewGuid().ToString("N"));
+            string root = TestEnvironment.FindRoot();
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GMusicBox.exe") + "\" /devmode");
+            psi.UseShellExecute = false;
+            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = home;
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["LD_LIBRARY_PATH"] = Path.Combine(root, "stubs", "user32");
+            psi.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + TestEnvironment.Port;
+            using (Process p = Process.Start(psi))
+            {
+                string configs = Path.Combine(home, "GMusicBox", "Config", "Configs");
+                try
+                {
+                    for (int i = 0; i < 300 && !File.Exists(Path.Combine(home, "GMusicBox", "Config", "Downloads.xml")); i++)
+                        System.Threading.Thread.Sleep(100);
+                    Assert.True(File.Exists(Path.Combine(home, "GMusicBox", "true")));
+                    Assert.Equal("50", Settings.ReadSetting(Path.Combine(configs, "Main.xml"), "Volume"));
+                    Assert.Equal("False", Settings.ReadSetting(Path.Combine(configs, "Config.xml"), "ShowWelcome"));
+                    Assert.Equal("True", Settings.ReadSetting(Path.Combine(configs, "LyricShow.xml"), "DKalaOK"));
+                    Assert.False(p.HasExited);
+                }
+                finally
+                {
+                    p.Kill();
+                }
+            }
+            Program.devmode = true;
+            try
+            {
+                Assert.EndsWith(" 3.0.2.0 dev", Ui.Run(delegate
+                {
+                    using (frmMain dev = new frmMain())
+                        return dev.Text;
+                }));
+            }
+            finally
+            {
+                Program.devmode = false;
+            }
+        }
+
+        /// <summary>
+        /// Searches from the main window's box and adds the checked results with "try-listen".
+        /// </summary>
+        internal static MusicBasicInfo TryListen(string query)
+        {
+            Ui.Run(() => Main.txtSearch.Text = query);
+            Ui.Post(() => Ui.Call(Main, "btnSearch_Click", Main, null));
+            frmSearch search = Ui.Open<frmSearch>();
+            System.Windows.Forms.ListView results = (System.Windows.Forms.ListView)Ui.Get(search, "listView1");
+            Ui.WaitFor(() => results.Items.Count > 0);
+            Ui.Run(() => results.Items[0].Checked = true);
+            Ui.Call(search, "buttonX1_Click", search, null);
+            Ui.WaitFor(() => Wmp.playState == WMPPlayState.wmppsPlaying, 30);
+            return (MusicBasicInfo)Ui.Get(Main, "playing");
+        }
+
+        [Fact]
+        public void SearchListsTheMatchesAndTryListenAddsTheSongToTheList()
+        {
+            MusicBasicInfo song = TryListen("Sakura Road");
+            Assert.Equal("Sakura Road", song.name);
+            System.Windows.Forms.ListView musics = (System.Windows.Forms.ListView)Ui.Get(Main, "lvwMusics");
+            Assert.Contains(Ui.Run(() => { foreach (ListViewItem i in musics.Items) if (i.Text == "Sakura Road") return i.Text; return null; }), new[] { "Sakura Road" });
+        }
+
+        [Fact]
+        public void PlayingASongCachesItAndLoadsLyricThumbnailAndTip()
+        {
+            MusicBasicInfo song = TryListen("Blue Harbor");
+            string cache = (string)Ui.Call(Main, "GetCachePath", song);
+            Ui.WaitFor(() => File.Exists(cache) && Ui.Get(Main, "fpt") != null && ((Label)Ui.Get(Ui.Get(Main, "fpt"), "lblName")).Text == song.name);
+            LyricShow lyric = (LyricShow)Ui.Get(Main, "lyricShow1");
+            Ui.WaitFor(() => Ui.Get(lyric, "lyric") != null && ((Lyric)Ui.Get(lyric, "lyric")).Texts.Count > 2);
+            PictureBox thumb = (PictureBox)Ui.Get(Main, "pictureBox4");
+            Ui.WaitFor(() => thumb.Image != null);
+            Ui.WaitFor(() => Wmp.Ctlcontrols.currentPosition > 1);
+            Assert.Equal(cache, Wmp.URL);
+        }
+
+        [Fact]
+        public void PlaybackControlsPauseSeekVolumeMuteAndMoveOnAtTheEnd()
+        {
+            TryListen("Rock Bottom");
+            TryListen("Slow River");
+            MusicBasicInfo first = (MusicBasicInfo)Ui.Get(Main, "playing");
+            Ui.Call(Main, "btnPlayPause_Click", Main, null);
+            Assert.Equal(WMPPlayState.wmppsPaused, Wmp.playState);
+            Ui.Call(Main, "btnPlayPause_Click", Main, null);
+            Assert.Equal(WMPPlayState.wmppsPlaying, Wmp.playState);
+
+            Ui.Call(Main, "mnuFF5_Click", Main, null);
+            Assert.True(Wmp.Ctlcontrols.currentPosition >= 5);
+            PaintPanel bar = (PaintPanel)Ui.Get(Main, "pictureBox2");
+            Ui.Call(Main, "pictureBox2_MouseDown", bar, new MouseEventArgs(MouseButtons.Left, 1, bar.Width / 4, 1, 0));
+            Assert.InRange(Wmp.settings.volume, 24, 25);
+            bool muted = Wmp.settings.mute;
+            Ui.Call(Main, "btnMute_Click", Main, null);
+            Assert.NotEqual(muted, Wmp.settings.mute);
+
+            // Repeat-all: at the end of the song the next one in the list plays.
+            Ui.Call(Main, "btnforAll_Click", Main, null);
+            Ui.WaitFor(() => Wmp.currentMedia != null && Wmp.currentMedia.duration >= double.Parse(first.duration) - 1, 30);
+            Ui.Run(() => Wmp.Ctlcontrols.currentPosition = Wmp.currentMedia.duration - 0.5);
+            Ui.WaitFor(() => Ui.Get(Main, "playing") != first && Wmp.playState == WMPPlayState.wmppsPlaying, 30);
+
+            Ui.Call(Main, "btnNext_Click", Main, null);
+            Ui.Call(Main, "btnPrevious_Click", Main, null);
+            Ui.WaitFor(() => Wmp.playState == WMPPlayState.wmppsPlaying, 30);
+        }
+    }
+}

@@ -1,0 +1,142 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GMusicBox;
+using Xunit;
+
+namespace GMusicBox.Tests
+{
+    /// <summary>
+    /// One UI thread for every test, as the program has: the forms are made and driven on it, and
+    /// a test waits on its own thread while that one pumps messages (modal dialogs included).
+    /// </summary>
+    public static class Ui
+    {
+        static Form host;
+        static frmMain main;
+
+        static Form Host
+        {
+            get
+            {
+                lock (typeof(Ui))
+                {
+                    if (host == null)
+                    {
+                        TestEnvironment.Init();
+                        ManualResetEvent ready = new ManualResetEvent(false);
+                        Thread t = new Thread(delegate ()
+                        {
+                            host = new Form();
+                            IntPtr h = host.Handle;
+                            ready.Set();
+                            Application.Run();
+                        });
+                        t.IsBackground = true;
+                        t.SetApartmentState(ApartmentState.STA);
+                        t.Start();
+                        ready.WaitOne();
+                    }
+                    return host;
+                }
+            }
+        }
+
+        public static T Run<T>(Func<T> f)
+        {
+            return (T)Host.Invoke(f);
+        }
+
+        public static void Run(Action a)
+        {
+            Host.Invoke(a);
+        }
+
+        /// <summary>
+        /// Starts a on the UI thread without waiting, for an action that opens a modal dialog.
+        /// </summary>
+        public static void Post(Action a)
+        {
+            Host.BeginInvoke(a);
+        }
+
+        public static void WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            string where = new System.Diagnostics.StackTrace(1, true).GetFrame(0).ToString();
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Run(condition))
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting on the UI at " + where);
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>
+        /// The open form of type T, once it is there.
+        /// </summary>
+        public static T Open<T>() where T : Form
+        {
+            T found = null;
+            WaitFor(delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is T && f.Visible)
+                        found = (T)f;
+                return found != null;
+            });
+            return found;
+        }
+
+        /// <summary>
+        /// The main window as Program makes and shows it (after CheckConfig, as Program.f).
+        /// </summary>
+        public static frmMain Main
+        {
+            get
+            {
+                if (main == null)
+                {
+                    main = Run(delegate
+                    {
+                        frmMain f = new frmMain();
+                        typeof(Program).GetField("f", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, f);
+                        f.Show();
+                        return f;
+                    });
+                    Assert.False(main.errorclose);
+                }
+                return main;
+            }
+        }
+
+        public static object Get(object o, string name)
+        {
+            return Field(o, name).GetValue(o);
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            Field(o, name).SetValue(o, value);
+        }
+
+        static FieldInfo Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null)
+                    return f;
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Calls a handler or method of o by name, on the UI thread.
+        /// </summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            return Run(() => o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Array.ConvertAll(args, a => a == null ? typeof(EventArgs) : a.GetType()), null).Invoke(o, args));
+        }
+    }
+}
