@@ -128,8 +128,7 @@ namespace GMusicBox
             // 
             // frmMini
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(280, 60);
             this.Controls.Add(this.vpb);
             this.Controls.Add(this.lrcs);
