@@ -107,6 +107,8 @@ namespace GMusicBox.Tests
             TryListen("Rock Bottom");
             TryListen("Slow River");
             MusicBasicInfo first = (MusicBasicInfo)Ui.Get(Main, "playing");
+            // Until the cache download is done, the wait-for-buffer timer may pause and resume.
+            Ui.WaitFor(() => ((MusicDownloader)Ui.Get(Main, "mder")).DownloadCompleted && Wmp.playState == WMPPlayState.wmppsPlaying);
             Ui.Call(Main, "btnPlayPause_Click", Main, null);
             Assert.Equal(WMPPlayState.wmppsPaused, Wmp.playState);
             Ui.Call(Main, "btnPlayPause_Click", Main, null);
