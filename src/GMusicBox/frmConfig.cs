@@ -1358,7 +1358,7 @@ namespace GMusicBox {
 			// 
 			this.mnuDefault.Index = 0;
 			this.mnuDefault.Text = "恢复默认设置(&D)";
-			this.mnuDefault.Click += new System.EventHandler(this.SetColor);
+			this.mnuDefault.Click += new System.EventHandler(this.button1_Click);
 			// 
 			// mnuImport
 			// 
@@ -1726,9 +1726,9 @@ namespace GMusicBox {
 					string[] playlists = Directory.GetFiles(PlayListPath);
 					for (int i = 0; i < playlists.Length; i++) {
 						string a = playlists[i];
-						if (File.Exists(PlayListPath + Path.GetFileName(a)))
-							File.Delete(PlayListPath + Path.GetFileName(a));
-						File.Move(a, PlayListPath + Path.GetFileName(a));
+						if (File.Exists(Settings.SettingSavePath + @"\Config\PlayLists\" + Path.GetFileName(a)))
+							File.Delete(Settings.SettingSavePath + @"\Config\PlayLists\" + Path.GetFileName(a));
+						File.Move(a, Settings.SettingSavePath + @"\Config\PlayLists\" + Path.GetFileName(a));
 					}
 					if (Directory.GetFiles(PlayListPath).Length == 0 && Directory.GetDirectories(PlayListPath).Length == 0)
 						Directory.Delete(PlayListPath);
@@ -2229,7 +2229,7 @@ namespace GMusicBox {
 
 		/// <summary>
 		/// Loads the alternative preset from the preset menu in the same way as linkLabel4_Click,
-		/// with different key names.
+		/// with different key names and modifiers.
 		/// </summary>
 		void menuItem1_Click (object sender, EventArgs e) {
 			this.listView1.Items.Clear();
@@ -2256,7 +2256,10 @@ namespace GMusicBox {
 					"Ctrl + Alt + Down"}, -1);
 			this.listView1.Items.AddRange(new ListViewItem[] { listViewItem1, listViewItem2, listViewItem3, listViewItem4, listViewItem5, listViewItem6, listViewItem7 });
 			for (int i = 0; i < this.listView1.Items.Count; i++) {
-				string hotkey = "True,False,True,";
+				// The modifiers are the ones the row names, for example "Ctrl + D1" gives
+				// "True,False,False,".
+				string text = this.listView1.Items[i].SubItems[1].Text;
+				string hotkey = text.Contains("Ctrl").ToString() + ',' + text.Contains("Shift").ToString() + ',' + text.Contains("Alt").ToString() + ',';
 				// Takes the last '+' segment because some entries have only two parts, for example
 				// "Ctrl + D1" gives "D1".
 				hotkey += (int)Enum.Parse(typeof(Keys), this.listView1.Items[i].SubItems[1].Text.Split('+')[this.listView1.Items[i].SubItems[1].Text.Split('+').Length - 1].Trim());

@@ -40,9 +40,10 @@ namespace GMusicBox
                 //如果正在获取则中止并重新获取
                 if (backgroundWorker2.IsBusy)
                     backgroundWorker2.CancelAsync();
-                // Restart the worker even if it is busy. RunWorkerAsync throws if the cancelled
-                // run has not finished yet.
-                backgroundWorker2.RunWorkerAsync();
+                // Restart the worker; while the cancelled run has not finished yet it is left
+                // to finish, as SetPlaying does.
+                try { backgroundWorker2.RunWorkerAsync(); }
+                catch { }
                 //添加新导入的列表
                 if (form.imported != null)
                 {
@@ -686,6 +687,8 @@ namespace GMusicBox
                     wmp.Ctlcontrols.stop();
                     EraserInfos();
                 }
+                else if (playingtype == 0 && playingl > lvwLists.SelectedItems[0].Index)
+                    playingl--;
                 if (playingtype == 0 && playingl == 0 && mbi[0].MusicBasicInfos.Count > playingi)
                     playingi = 0;
                 // The data list is removed before the view item, and the two must stay in the same

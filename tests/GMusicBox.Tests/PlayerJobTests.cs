@@ -74,7 +74,15 @@ namespace GMusicBox.Tests
             Ui.WaitFor(() => results.Items.Count > 0);
             Ui.Run(() => results.Items[0].Checked = true);
             Ui.Call(search, "buttonX1_Click", search, null);
-            Ui.WaitFor(() => Wmp.playState == WMPPlayState.wmppsPlaying, 30);
+            try
+            {
+                Ui.WaitFor(() => Wmp.playState == WMPPlayState.wmppsPlaying, 30);
+            }
+            catch (Exception e)
+            {
+                MusicDownloader m = (MusicDownloader)Ui.Get(Main, "mder");
+                throw new Exception(string.Format("{0} {1} {2} {3}/{4} {5}", Wmp.playState, Wmp.URL, ((MusicBasicInfo)Ui.Get(Main, "playing")).name, m.DownloadedSize, m.TotalSize, m.SaveTo), e);
+            }
             return (MusicBasicInfo)Ui.Get(Main, "playing");
         }
 
