@@ -19,5 +19,22 @@ namespace GMusicBox.Tests
             s.WriteAllSettings();
             Assert.Equal("50", Settings.ReadSetting(path, "Volume"));
         }
+
+        [Fact]
+        public void SavePathIsThePerUserFolderWhileItsMarkerExistsElseTheProgramFolder()
+        {
+            TestEnvironment.Init();
+            string user = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\GMusicBox";
+            Assert.Equal(user, Settings.SettingSavePath);
+            File.Delete(Path.Combine(user.Replace('\\', '/'), "true"));
+            try
+            {
+                Assert.Equal(System.Windows.Forms.Application.StartupPath, Settings.SettingSavePath);
+            }
+            finally
+            {
+                File.WriteAllText(Path.Combine(user.Replace('\\', '/'), "true"), "");
+            }
+        }
     }
 }
