@@ -180,6 +180,7 @@ namespace GMusicBox
             // bgwPerpare
             // 
             this.bgwPerpare.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwPerpare_DoWork);
+            this.bgwPerpare.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwPerpare_RunWorkerCompleted);
             // 
             // panel1
             // 
@@ -591,22 +592,35 @@ namespace GMusicBox
             RefreshTasks();
         }
 
+        private bool refreshAgain = false;
+
         public void RefreshTasks()
         {
-            // RunWorkerAsync throws while the worker is still busy. That exception is swallowed,
-            // so a call made during a running pass does nothing, and waiting tasks are picked up
-            // by a later call.
+            // RunWorkerAsync throws while the worker is still busy. A call made during a running
+            // pass (a task finishing in it frees its slot) is kept and runs once that pass ends.
             try
             {
                 bgwPerpare.RunWorkerAsync();
             }
-            catch { }
+            catch
+            {
+                refreshAgain = true;
+            }
         }
 
         private void bgwPerpare_DoWork(object sender, DoWorkEventArgs e)
         {
             PrepareDownload();
             CheckCanDownload();
+        }
+
+        private void bgwPerpare_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (refreshAgain)
+            {
+                refreshAgain = false;
+                RefreshTasks();
+            }
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -887,6 +901,8 @@ namespace GMusicBox
 
         private void contextMenu1_Popup(object sender, EventArgs e)
         {
+            // The items that add the tasks' songs to a playlist (wired by frmMain) start hidden.
+            menuItem1.Visible = mnuAddToCurrentList.Visible = mnuAddTo.Visible = true;
         }
     }
 }
