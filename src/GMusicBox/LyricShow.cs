@@ -77,14 +77,17 @@ namespace GMusicBox
                         for (int i = 1; i < lrcText.Length; i++)
                         {
                             lrcText[i] = text[i - 1];
-                            // Each untimed line gets an equal share of the duration; entry 0 is
-                            // the notice at time 0. For example, a 180 s track with 3 text lines
-                            // gives times 0, 60, 120 and 180.
-                            lrcTimes[i] = (duration / text.Length) * i;
+                            // The notice and each untimed line get an equal share of the
+                            // duration; entry 0 is the notice at time 0. For example, a 180 s
+                            // track with 3 text lines gives times 0, 45, 90 and 135.
+                            lrcTimes[i] = (duration / (text.Length + 1)) * i;
                         }
                         Lyric l = new Lyric();
                         l.Texts.AddRange(lrcText);
                         l.Times.AddRange(lrcTimes);
+                        // The end entry at the duration gives the last line its interval.
+                        l.Texts.Add("");
+                        l.Times.Add(duration);
                         l.path = lyric.path;
                         lyric = l;
                         SetLyric(lyric);

@@ -2,6 +2,7 @@
  * Shows the lines of one Lyric, one a row, in a read-only text box.
  */
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace GMusicBox
@@ -13,12 +14,16 @@ namespace GMusicBox
 
         /// <summary>
         /// Texts starts with the blank line at time 0 and ends with the blank end marker, so the
-        /// joined text is trimmed.
+        /// joined text is trimmed. A .txt lyric has no tags, so Lyric holds none of its lines: its
+        /// file is shown as it is, as LyricShow reads it.
         /// </summary>
         public frmLyrics(Lyric lrc)
         {
             InitializeComponent();
-            textBox1.Text = string.Join("\r\n", lrc.Texts.ToArray()).Trim();
+            if (Path.GetExtension(lrc.path).ToLower() == ".txt")
+                textBox1.Text = File.ReadAllText(lrc.path).Trim();
+            else
+                textBox1.Text = string.Join("\r\n", lrc.Texts.ToArray()).Trim();
             textBox1.Select(0, 0);
         }
 

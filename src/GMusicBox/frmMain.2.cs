@@ -254,8 +254,7 @@ namespace GMusicBox
 		}
 
 		/// <summary>
-		/// This queues a download without asking, using a stored rule. Only ${artist} and ${name}
-		/// are expanded here.
+		/// This queues a download without asking, using a stored rule.
 		/// </summary>
 		internal void AddTask(MusicBasicInfo mbinfo,bool lyric, string namerules, string defaultPath)
 		{
@@ -264,7 +263,7 @@ namespace GMusicBox
 				defaultPath += @"\";
 			MusicDownloadTask mdti = new MusicDownloadTask();
 			mdti.id = mbinfo.id;
-			mdti.saveto = defaultPath + namerules.Replace("${artist}", mbinfo.artist.Replace("|", " ").Trim()).Replace("${name}", mbinfo.name) + ".mp3";
+			mdti.saveto = defaultPath + namerules.Replace("${artist}", mbinfo.artist.Replace("|", " ").Trim()).Replace("${name}", mbinfo.name).Replace("${album}", mbinfo.album) + ".mp3";
 			mdti.MusicInfo = mbinfo;
 			fder.AddTask(mdti, lyric);
 			fder.RefreshTasks();
@@ -391,6 +390,9 @@ namespace GMusicBox
 			if (di.Exists)
 			{
 				FileInfo[] fis = di.GetFiles("list*.xml");
+				// Files come back in no set order; sorted by number (list2 before list10) they give
+				// the lists in the order they were saved.
+				Array.Sort(fis, (a, b) => a.Name.Length != b.Name.Length ? a.Name.Length - b.Name.Length : string.CompareOrdinal(a.Name, b.Name));
 				if (fis.Length > 0)
 				{
 					for (int i = 0; i < fis.Length; i++)
@@ -496,7 +498,8 @@ namespace GMusicBox
 		}
 		private void SetPlaying(int list, int index)
 		{ 
-            
+			// GetCurrentList below reads the list that is to play.
+			playingl = list;
 			backgroundWorker2.CancelAsync();
 			try { backgroundWorker2.RunWorkerAsync(); }
 			catch { }

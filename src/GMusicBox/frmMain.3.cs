@@ -131,10 +131,13 @@ namespace GMusicBox
                 // Saved inverted from DVisible. frmMain_Load inverts it again when calling
                 // ShowDesktopLyric, so both sides must change together.
                 ci["LastDesktopLyricVisible"] = (!lyricShow1.DVisible).ToString();
-                ci["LastDesktopLyricWidth"] = lyricShow1.DWidth.ToString();
-                ci["LastDesktopLyricLocation"] = lyricShow1.DLocation;
                 ci["LastDesktopLyricLock"] = lyricShow1.fdl.trans.ToString();
                 ci.WriteAllSettings();
+                // Width and location are read back from LyricShow.xml by ShowDesktopLyric.
+                Settings ls = new Settings(Settings.SettingSavePath + "\\Config\\Configs\\LyricShow.xml");
+                ls["LastDesktopLyricWidth"] = lyricShow1.DWidth.ToString();
+                ls["LastDesktopLyricLocation"] = lyricShow1.DLocation;
+                ls.WriteAllSettings();
                 mder.Stop();
             }
             else

@@ -113,7 +113,12 @@ namespace GMusicBox
                         if (lvwLists.SelectedItems.Count == 0) lvwLists.Items[0].Selected = true;
                         lvwLists_SelectedIndexChanged(lvwLists, new EventArgs());
                         if (f.resultcmd == "trylisten")
-                            if (Removed.Count == 0) SetPlaying(addtindex, hisCount);
+                            if (Removed.Count == 0)
+                            {
+                                // The song is in a user list, whatever list played before.
+                                playingtype = 0;
+                                SetPlaying(addtindex, hisCount);
+                            }
                             else ShowMsg("歌曲'" + Removed[0].name + "'已存在列表中，无法继续试听。");
                         ShowPlayingArrow(true);
                     }
@@ -284,9 +289,13 @@ namespace GMusicBox
                 {
                     MusicBasicInfo[] infos;
                     MusicChartInfo temp = MusicInfoGetter.GetChartInfo(lvwSongList.SelectedItems[0].Tag.ToString(), out infos);
-                    MusicListInfo p = new MusicListInfo(temp.name);
-                    p.MusicBasicInfos.AddRange(infos);
-                    chart[lvwSongList.SelectedItems[0].Index] = p;
+                    // GetChartInfo gives null when the load fails; the slot then stays empty.
+                    if (temp != null)
+                    {
+                        MusicListInfo p = new MusicListInfo(temp.name);
+                        p.MusicBasicInfos.AddRange(infos);
+                        chart[lvwSongList.SelectedItems[0].Index] = p;
+                    }
                 }
                 // Still empty after fetching means the load failed. The slot stays empty, so the
                 // next selection tries again.

@@ -342,8 +342,8 @@ namespace GMusicBox
 
 			if (nowplaying)
 			{
-				// Example: 10 items with the last selected at 7 adds 3 to playingi.
-				playingi += lvwMusics.Items.Count - selLastIndex2;
+				// Example: 10 items with the last selected at 7 adds 2 to playingi.
+				playingi += lvwMusics.Items.Count - selLastIndex2 - 1;
 			}
 
 			if (selLastIndex < lvwMusics.Items.Count - 1)
@@ -405,9 +405,6 @@ namespace GMusicBox
 							playingl = lvindex - selFirstIndex;
 						else if (lvindex > playingl)
 							playingl += 1;
-						else
-							if (lvindex < playingl)
-								playingl -= 1;
 					lvwLists.Items.RemoveAt(lvindex);
 					lvwLists.Items.Insert(lvindex - selFirstIndex, lvi);
 
@@ -454,11 +451,8 @@ namespace GMusicBox
 					if (playingtype == 0)
 						if (lvindex == playingl)
 							playingl = lvindex - 1;
-						else if (lvindex > playingl)
+						else if (lvindex - 1 == playingl)
 							playingl += 1;
-						else
-							if (lvindex < playingl)
-								playingl -= 1;
 					lvwLists.Items.RemoveAt(lvindex);
 					lvwLists.Items.Insert(lvindex - 1, lvi);
 
@@ -505,11 +499,8 @@ namespace GMusicBox
 					if (playingtype == 0)
 						if (lvindex == playingl)
 							playingl = lvindex + 1;
-						else if (lvindex > playingl)
-							playingl += 1;
-						else
-							if (lvindex < playingl)
-								playingl -= 1;
+						else if (lvindex + 1 == playingl)
+							playingl -= 1;
 					lvwLists.Items.RemoveAt(lvindex);
 					lvwLists.Items.Insert(lvindex + 1, lvi);
 
@@ -556,11 +547,8 @@ namespace GMusicBox
 					if (playingtype == 0)
 						if (lvindex == playingl)
 							playingl = lvindex + (lvwLists.Items.Count - selLastIndex2 - 1);
-						else if (lvindex > playingl)
-							playingl += 1;
-						else
-							if (lvindex < playingl)
-								playingl -= 1;
+						else if (lvindex < playingl)
+							playingl -= 1;
 					lvwLists.Items.RemoveAt(lvindex);
 					lvwLists.Items.Insert(lvindex + (lvwLists.Items.Count - selLastIndex2), lvi);
 

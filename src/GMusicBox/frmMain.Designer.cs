@@ -1506,6 +1506,7 @@ namespace GMusicBox
             this.lvwLists.UseCompatibleStateImageBehavior = false;
             this.lvwLists.View = System.Windows.Forms.View.Details;
             this.lvwLists.SelectedIndexChanged += new System.EventHandler(this.lvwLists_SelectedIndexChanged);
+            this.lvwLists.AfterLabelEdit += new System.Windows.Forms.LabelEditEventHandler(this.lvwLists_AfterLabelEdit);
             this.lvwLists.Click += new System.EventHandler(this.lvwLists_Click);
             // 
             // columnHeader12

@@ -156,6 +156,7 @@ namespace GMusicBox.Tests
             Ui.Post(() => Ui.Call(Manager, "mnuDelete_Click", Manager, null));
             frmQuestionDelete ask = Ui.Open<frmQuestionDelete>();
             Ui.Run(() => ask.DialogResult = DialogResult.OK);
+            Ui.WaitFor(() => !ask.Visible && Tasks(Manager, dir).Length == 2);
             HighlightOnly(t[1]);
             Ui.Post(() => Ui.Call(Manager, "mnuDelete_Click", Manager, null));
             ask = Ui.Open<frmQuestionDelete>();

@@ -67,7 +67,17 @@ namespace GMusicBox.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!Run(condition))
             {
-                Assert.True(DateTime.Now < end, "timed out waiting on the UI at " + where);
+                if (DateTime.Now >= end)
+                {
+                    // A modal dialog left open would hold the UI thread for every later test.
+                    Run(delegate
+                    {
+                        foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                            if (f.Modal)
+                                f.Close();
+                    });
+                    Assert.True(false, "timed out waiting on the UI at " + where);
+                }
                 Thread.Sleep(100);
             }
         }
@@ -105,6 +115,9 @@ namespace GMusicBox.Tests
                         return f;
                     });
                     Assert.False(main.errorclose);
+                    // At the end of the run Mono closes the forms of the stopped UI thread: the
+                    // main window would then ask how to close (CloseEvent 0) with no one to answer.
+                    AppDomain.CurrentDomain.DomainUnload += delegate { main.errorclose = true; };
                 }
                 return main;
             }
