@@ -90,6 +90,13 @@ namespace AxWMPLib
 
         private void SetState(WMPPlayState newState, double newPosition)
         {
+            // The program opens and plays files from its workers too; the events go to the UI
+            // thread, as the control's do.
+            if (InvokeRequired)
+            {
+                Invoke(new Action<WMPPlayState, double>(SetState), newState, newPosition);
+                return;
+            }
             position = newPosition;
             since = DateTime.Now;
             state = newState;

@@ -52,19 +52,6 @@ namespace GMusicBox.Tests
             });
         }
 
-        static Form OpenMessageBox()
-        {
-            Form found = null;
-            Ui.WaitFor(delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                        found = f;
-                return found != null;
-            });
-            return found;
-        }
-
         [Fact]
         public void DownloadFromTheSearchDialogNamesTheRestByTheRuleWithTheirLyrics()
         {
@@ -170,7 +157,7 @@ namespace GMusicBox.Tests
             long size = new FileInfo(t[2].SavePath).Length;
             File.WriteAllText(t[2].SavePath, "old");
             Ui.Post(() => Ui.Call(Manager, "mnuRestartDownload_Click", Manager, null));
-            Form box = OpenMessageBox();
+            Form box = Ui.Open("MessageBoxForm");
             Ui.Run(() => box.DialogResult = DialogResult.Yes);
             WaitDone(Manager, dir, 1);
             Assert.Equal(size, new FileInfo(t[2].SavePath).Length);
@@ -178,7 +165,7 @@ namespace GMusicBox.Tests
             // Opening a file that is gone warns.
             File.Delete(t[2].SavePath);
             Ui.Post(() => Ui.Call(Manager, "mnuOpenFile_Click", Manager, null));
-            box = OpenMessageBox();
+            box = Ui.Open("MessageBoxForm");
             Assert.Equal("文件不存在", Ui.Run(() => box.Text));
             Ui.Run(() => box.DialogResult = DialogResult.OK);
             Ui.WaitFor(() => !box.Visible);

@@ -78,22 +78,9 @@ namespace GMusicBox.Tests
         /// <summary>
         /// The open form whose type is named typeName (Mono's message box and file dialog forms).
         /// </summary>
-        static Form OpenNamed(string typeName)
-        {
-            Form found = null;
-            Ui.WaitFor(delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == typeName && f.Visible)
-                        found = f;
-                return found != null;
-            });
-            return found;
-        }
-
         static void AnswerMessageBox(DialogResult answer)
         {
-            Form box = OpenNamed("MessageBoxForm");
+            Form box = Ui.Open("MessageBoxForm");
             Ui.Run(() => box.DialogResult = answer);
             Ui.WaitFor(() => !box.Visible);
         }
@@ -103,7 +90,7 @@ namespace GMusicBox.Tests
         /// </summary>
         static void AnswerFileDialog(string path)
         {
-            Form form = OpenNamed("DialogForm");
+            Form form = Ui.Open("DialogForm");
             object dialog = Ui.Get(form, "owner");
             Ui.Run(() =>
             {

@@ -23,14 +23,7 @@ namespace GMusicBox.Tests
         /// </summary>
         static string Answer(DialogResult result)
         {
-            Form box = null;
-            Ui.WaitFor(delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                        box = f;
-                return box != null;
-            });
+            Form box = Ui.Open("MessageBoxForm");
             string text = (string)Ui.Get(box, "msgbox_text");
             // A box shown from a worker thread is answered on its own thread.
             box.Invoke((Action)(() => box.DialogResult = result));

@@ -72,11 +72,13 @@ namespace GMusicBox.Tests
             frmSearch search = Ui.Open<frmSearch>();
             System.Windows.Forms.ListView results = (System.Windows.Forms.ListView)Ui.Get(search, "listView1");
             Ui.WaitFor(() => results.Items.Count > 0);
+            string name = Ui.Run(() => results.Items[0].Text);
             Ui.Run(() => results.Items[0].Checked = true);
             Ui.Call(search, "buttonX1_Click", search, null);
             try
             {
-                Ui.WaitFor(() => Wmp.playState == WMPPlayState.wmppsPlaying, 30);
+                // The song before may still be playing: wait for this one's cache file to play.
+                Ui.WaitFor(() => Ui.Get(Main, "playing") != null && ((MusicBasicInfo)Ui.Get(Main, "playing")).name == name && Wmp.URL == (string)Ui.Call(Main, "GetCachePath", Ui.Get(Main, "playing")) && Wmp.playState == WMPPlayState.wmppsPlaying, 30);
             }
             catch (Exception e)
             {

@@ -87,12 +87,21 @@ namespace GMusicBox.Tests
         /// </summary>
         public static T Open<T>() where T : Form
         {
-            T found = null;
+            return (T)Open(typeof(T).Name);
+        }
+
+        /// <summary>
+        /// The open form whose type has this name, once it is there; Mono's message box is a
+        /// "MessageBoxForm".
+        /// </summary>
+        public static Form Open(string typeName)
+        {
+            Form found = null;
             WaitFor(delegate
             {
                 foreach (Form f in Application.OpenForms)
-                    if (f is T && f.Visible)
-                        found = (T)f;
+                    if (f.GetType().Name == typeName && f.Visible)
+                        found = f;
                 return found != null;
             });
             return found;
