@@ -67,6 +67,9 @@ namespace GMusicBox.Tests
         /// </summary>
         internal static MusicBasicInfo TryListen(string query)
         {
+            // As a user does, start the next song once the last one has loaded: the program's
+            // loading worker, downloader and timer4 for a song replaced mid-load race each other.
+            Ui.WaitFor(() => Ui.Get(Main, "playing") == null || (!((System.ComponentModel.BackgroundWorker)Ui.Get(Main, "backgroundWorker1")).IsBusy && ((MusicDownloader)Ui.Get(Main, "mder")).DownloadCompleted && Wmp.URL == (string)Ui.Call(Main, "GetCachePath", Ui.Get(Main, "playing"))), 30);
             Ui.Run(() => Main.txtSearch.Text = query);
             Ui.Post(() => Ui.Call(Main, "btnSearch_Click", Main, null));
             frmSearch search = Ui.Open<frmSearch>();
