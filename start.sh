@@ -15,4 +15,5 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 trap 'kill $pids 2>/dev/null || true' EXIT
 export http_proxy=http://127.0.0.1:$port MONO_IOMAP=all LD_LIBRARY_PATH=$PWD/stubs/user32 PATH=$PWD/stubs/bin:$PATH
+export FONTCONFIG_FILE=$PWD/stubs/fonts/fonts.conf
 mono bin/Debug/net48/GMusicBox.exe "$@"
