@@ -230,6 +230,7 @@ namespace GMusicBox
                 if (l == null)
                     return;
                 current = 0;
+                nowline = 0;
                 if (lyric.Times != null && lyric.Texts != null)
                 {
                     // bounds is sized from Times but filled from Texts. Both lists are expected to

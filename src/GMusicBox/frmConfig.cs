@@ -1664,10 +1664,10 @@ namespace GMusicBox {
 			if (!Convert.ToBoolean(FPSs[3])) this.cboDLinearMode.SelectedIndex = 0; else {
 				// A leading 'a' marks a typed angle, and the rest of the stored value replaces the
 				// whole box text.
-				if (this.cboDLinearMode.Text.StartsWith("a")) {
+				if (s["DLinearMode"].StartsWith("a")) {
 					this.cboDLinearMode.SelectAll();
 					this.cboDLinearMode.SelectedText = s["DLinearMode"].Substring(1);
-				} else this.cboDLinearMode.SelectedIndex = int.Parse(this.cboDLinearMode.Text) + 1;
+				} else this.cboDLinearMode.SelectedIndex = int.Parse(s["DLinearMode"]) + 1;
 			}
 			// The location choice is stored only as whether a file named "true" exists in the
 			// user's GMusicBox application data folder: present selects index 0, absent selects
@@ -1714,11 +1714,8 @@ namespace GMusicBox {
 			// Any exception in this file-moving block is swallowed by the empty catch, so the
 			// settings below are still updated and written.
 			try {
-				if (!Directory.Exists(Settings.SettingSavePath + @"\Config")) {
-					Directory.CreateDirectory(Settings.SettingSavePath + @"\Config");
-					Directory.CreateDirectory(Settings.SettingSavePath + @"\Config\Configs");
-					Directory.CreateDirectory(Settings.SettingSavePath + @"\Config\PlayLists");
-				}
+				Directory.CreateDirectory(Settings.SettingSavePath + @"\Config\Configs");
+				Directory.CreateDirectory(Settings.SettingSavePath + @"\Config\PlayLists");
 				if (File.Exists(Settings.SettingSavePath + @"\Config\Downloads.xml"))
 					File.Delete(Settings.SettingSavePath + @"\Config\Downloads.xml");
 				File.Move(downloads, Settings.SettingSavePath + @"\Config\Downloads.xml");
@@ -1834,7 +1831,7 @@ namespace GMusicBox {
 			label21.Font = new Font("幼圆", 25F);
 			label22.Font = new Font("宋体", 9F);
 			cboDLinearMode.SelectedIndex = 1;
-			cboDOpacity.SelectedIndex = 0;
+			cboDOpacity.Text = "100%";
 			picDBackColor.BackColor = Color.Gray;
 			picDBorderColor.BackColor = Color.Black;
 			picDHTextColor.BackColor = Color.Yellow;
@@ -2135,11 +2132,6 @@ namespace GMusicBox {
 				temp = temp.Insert(0, Settings.SettingSavePath);
 			if (Directory.Exists(temp))
 				DeleteDirectoryAndFiles(temp);
-			// The space reported is label35's text, the size computed when the dialog opened.
-			if (VTaskDialog.CanUseTankDialog()) {
-				VTaskDialog.ShowTaskDialog("已成功清空缓存，为您节省了" + this.label35.Text + "的空间。", "提示", "操作已完成", VTaskDialog.TaskDialogButton.OK, VTaskDialog.TaskDialogIcon.Information);
-			}
-			else MessageBox.Show("已成功清空缓存，为您节省了" + this.label35.Text + "的空间。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			// Returns the loading form so the completed handler can close it.
 			e.Result = e.Argument;
 		}
@@ -2149,6 +2141,11 @@ namespace GMusicBox {
 		/// linkLabel5_LinkClicked.
 		/// </summary>
 		void backgroundWorker2_RunWorkerCompleted (object sender, RunWorkerCompletedEventArgs e) {
+			// The space reported is label35's text, the size computed when the dialog opened.
+			if (VTaskDialog.CanUseTankDialog()) {
+				VTaskDialog.ShowTaskDialog("已成功清空缓存，为您节省了" + this.label35.Text + "的空间。", "提示", "操作已完成", VTaskDialog.TaskDialogButton.OK, VTaskDialog.TaskDialogIcon.Information);
+			}
+			else MessageBox.Show("已成功清空缓存，为您节省了" + this.label35.Text + "的空间。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.label35.Text = "0 Bytes";
 			((frmLoading)e.Result).Close();
 		}

@@ -557,7 +557,7 @@ namespace GMusicBox
                         catch { }
 
                         panel2.Controls.Remove(dwr[i]);
-                        dwr.RemoveAt(i);
+                        dwr.RemoveAt(i--);
                     }
                     else
                         return;

@@ -13,9 +13,10 @@ namespace GMusicBox
         private System.Windows.Forms.TextBox textBox1;
 
         /// <summary>
-        /// Texts starts with the blank line at time 0 and ends with the blank end marker, so the
-        /// joined text is trimmed. A .txt lyric has no tags, so Lyric holds none of its lines: its
-        /// file is shown as it is, as LyricShow reads it.
+        /// Entry 0 of Texts, the line at time 0, is left out: the lyric view writes the
+        /// now-playing caption there. Texts ends with the blank end marker, so the joined text is
+        /// trimmed. A .txt lyric has no tags, so Lyric holds none of its lines: its file is shown
+        /// as it is, as LyricShow reads it.
         /// </summary>
         public frmLyrics(Lyric lrc)
         {
@@ -23,7 +24,7 @@ namespace GMusicBox
             if (Path.GetExtension(lrc.path).ToLower() == ".txt")
                 textBox1.Text = File.ReadAllText(lrc.path).Trim();
             else
-                textBox1.Text = string.Join("\r\n", lrc.Texts.ToArray()).Trim();
+                textBox1.Text = string.Join("\r\n", lrc.Texts.ToArray(), 1, lrc.Texts.Count - 1).Trim();
             textBox1.Select(0, 0);
         }
 

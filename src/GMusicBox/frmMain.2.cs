@@ -89,7 +89,8 @@ namespace GMusicBox
 						new System.ComponentModel.BackgroundWorker();
 				bw.DoWork += new DoWorkEventHandler(bw_DoWork);
 				bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
-				bw.RunWorkerAsync();
+				// The worker reads the chart items through Invoke, which needs the window's handle.
+				Load += delegate { bw.RunWorkerAsync(); };
 				System.ComponentModel.BackgroundWorker bgw =
 					new System.ComponentModel.BackgroundWorker();
 				bgw.DoWork += new DoWorkEventHandler(bgw_DoWork);
@@ -375,7 +376,7 @@ namespace GMusicBox
 					s = s.Insert(0, Settings.SettingSavePath);
 				// A locally saved album thumbnail takes priority over downloading it.
 				if (File.Exists(s))
-					pictureBox4.Image = new Bitmap(s);
+					pictureBox4.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(s)));
 				else if (mdi.albumThumbnailLink != "")
 					pictureBox4.LoadAsync(mdi.albumThumbnailLink);
 			}

@@ -156,7 +156,8 @@ namespace GMusicBox
                 // HotKeys is a '|'-separated list of "ctrl,shift,alt,keycode" entries, e.g.
                 // "True,False,True,80". Entry i goes into hotkeys[i], so at most slots 0..6 are
                 // expected before the media keys.
-                string[] hotkeyinfos = c["HotKeys"].Split('|');
+                // None are registered while HotKey is off, as in the options' restart.
+                string[] hotkeyinfos = Convert.ToBoolean(c["HotKey"]) ? c["HotKeys"].Split('|') : new string[0];
                 for (int hi = 0; hi < hotkeyinfos.Length; hi++)
                 {
                     string[] arr2 = hotkeyinfos[hi].Split(',');
@@ -231,6 +232,8 @@ namespace GMusicBox
             if (dwrr.Length == 0) return;
             for (int i = 0; i < dwrr.Length; i++)
             {
+                // A lyric row carries its song's ID; the song's own row adds the song.
+                if (Path.GetExtension(dwrr[i].SavePath).ToLower() == ".lrc") continue;
                 MusicBasicInfo mi=new MusicBasicInfo();
                 // Song info is fetched per downloaded ID, and only the first search result is
                 // used. The downloaded file is copied into the cache path so the song plays
@@ -260,6 +263,7 @@ namespace GMusicBox
             if (selltype != 0) selindex = 0;
             for (int i = 0; i < dwrr.Length; i++)
             {
+                if (Path.GetExtension(dwrr[i].SavePath).ToLower() == ".lrc") continue;
                 MusicBasicInfo mi = new MusicBasicInfo();
                 mi=MusicInfoGetter.SearchByUrl("http://www.google.cn/music/song?id=" + dwrr[i].ID + "&output=xml")[0];
                 if (!Directory.Exists(Path.GetDirectoryName(GetCachePath(mi))))
@@ -356,11 +360,12 @@ namespace GMusicBox
                                 if (!tags[i])
                                     i1.Add(i);
                             }
-                            int r1 = (int)(Microsoft.VisualBasic.VBMath.Rnd() * (i1.Count - 1));
+                            int r1 = (int)(Microsoft.VisualBasic.VBMath.Rnd() * i1.Count);
                             // The random pick is clamped so it always stays a valid index into the
                             // candidate list.
                             if (r1 > i1.Count - 1) r1 = i1.Count - 1;
                             r1 = i1[r1];
+                            tags[r1] = true;
                             SetPlaying(playingl, r1);
                             // When the last unplayed song is chosen, all flags are cleared so the
                             // next round starts fresh.

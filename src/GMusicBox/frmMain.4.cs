@@ -73,7 +73,7 @@ namespace GMusicBox
                             // digits.
                             string[] item = new string[]{ f.results[i].name, 
                                 f.results[i].artist.Replace("|", " ").Trim(), 
-                                f.results[i].album, "",
+                                f.results[i].album,
                                 ((double.Parse(f.results[i].duration) / 60 < 10 ? "0" : "") +
                                 ((int)(double.Parse(f.results[i].duration) / 60)).ToString() + ":" +
                                 ((int)((double.Parse(f.results[i].duration) / 60 - (int)(double.Parse(f.results[i].duration) / 60)) * 60) < 10 ? "0" : "") +
@@ -206,7 +206,7 @@ namespace GMusicBox
                     if (mbi[listindex].MusicBasicInfos[i] == null) break;
                     string[] item = new string[]{ mbi[listindex].MusicBasicInfos[i].name, 
                         mbi[listindex].MusicBasicInfos[i].artist.Replace("|", " ").Trim(), 
-                        mbi[listindex].MusicBasicInfos[i].album, "",
+                        mbi[listindex].MusicBasicInfos[i].album,
                         ((double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60 < 10 ? "0" : "") +
                         ((int)(double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60)).ToString() + ":" +
                         ((int)((double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60 - (int)(double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60)) * 60) < 10 ? "0" : "") +
@@ -312,7 +312,7 @@ namespace GMusicBox
                     {
                         string[] item = new string[]{ musicbasicinfos[i].name, 
                         musicbasicinfos[i].artist.Replace("|", " ").Trim(), 
-                        musicbasicinfos[i].album, "",
+                        musicbasicinfos[i].album,
                         ((double.Parse(musicbasicinfos[i].duration) / 60 < 10 ? "0" : "") +
                         ((int)(double.Parse(musicbasicinfos[i].duration) / 60)).ToString() + ":" +
                         ((int)((double.Parse(musicbasicinfos[i].duration) / 60 - (int)(double.Parse(musicbasicinfos[i].duration) / 60)) * 60) < 10 ? "0" : "") +
@@ -358,7 +358,7 @@ namespace GMusicBox
                     if (mti[listindex].Musics[i] == null) break;
                     string[] item = new string[]{ mti[listindex].Musics[i].name, 
                         mti[listindex].Musics[i].artist.Replace("|", " ").Trim(), 
-                        mti[listindex].Musics[i].album, "",
+                        mti[listindex].Musics[i].album,
                         ((double.Parse(mti[listindex].Musics[i].duration) / 60 < 10 ? "0" : "") +
                         ((int)(double.Parse(mti[listindex].Musics[i].duration) / 60)).ToString() + ":" +
                         ((int)((double.Parse(mti[listindex].Musics[i].duration) / 60 - (int)(double.Parse(mti[listindex].Musics[i].duration) / 60)) * 60) < 10 ? "0" : "") +

@@ -566,11 +566,9 @@ namespace GMusicBox
 
         private void mnuVolumeControl_Popup(object sender, EventArgs e)
         {
-            // These only disable the items. Re-enabling is done by the volume click handlers.
-            if (wmp.settings.volume == 100 || wmp.settings.mute)
-                mnuVolumeAdd.Enabled = false;
-            if (wmp.settings.volume == 0 || wmp.settings.mute)
-                mnuVolumeDecrease.Enabled = false;
+            // Each item is disabled at its end of the volume range or while muted.
+            mnuVolumeAdd.Enabled = !(wmp.settings.volume == 100 || wmp.settings.mute);
+            mnuVolumeDecrease.Enabled = !(wmp.settings.volume == 0 || wmp.settings.mute);
             //设置是否在静音状态
             mnuMute.Checked = wmp.settings.mute;
         }

@@ -765,7 +765,9 @@ namespace GMusicBox
 				if (!Directory.Exists(Path.GetDirectoryName(savePicPath)))
 					Directory.CreateDirectory(Path.GetDirectoryName(savePicPath));
 
-				pictureBox4.Image.Save(savePicPath, ImageFormat.Jpeg);
+				// Saved through a stream, which takes the path as the rest of the program does.
+				using (FileStream fs = new FileStream(savePicPath, FileMode.Create))
+					pictureBox4.Image.Save(fs, ImageFormat.Jpeg);
 			}
 			catch { }
 		}

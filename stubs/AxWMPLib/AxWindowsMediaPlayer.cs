@@ -106,13 +106,14 @@ namespace AxWMPLib
 
         /// <summary>
         /// At the end of the loaded part the file is read again, since a file still being
-        /// downloaded may hold more by now; when it doesn't, the media has ended.
+        /// downloaded may hold more by now; when it doesn't, or it is gone, the media has ended.
         /// </summary>
         private void clock_Tick(object sender, EventArgs e)
         {
             if (Position < media.duration)
                 return;
-            media.duration = Mp3Duration(url);
+            if (File.Exists(url))
+                media.duration = Mp3Duration(url);
             if (Position < media.duration)
                 return;
             SetState(WMPPlayState.wmppsMediaEnded, 0);
@@ -210,10 +211,17 @@ namespace AxWMPLib
 
         public class PlayerSettings
         {
+            private int level = 50;
+
             /// <summary>
-            /// 0 to 100.
+            /// 0 to 100: a value past either end is held to that end, as the control does.
             /// </summary>
-            public int volume = 50;
+            public int volume
+            {
+                get { return level; }
+                set { level = Math.Max(0, Math.Min(100, value)); }
+            }
+
             public bool mute;
         }
 

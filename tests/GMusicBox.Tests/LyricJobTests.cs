@@ -258,7 +258,7 @@ namespace GMusicBox.Tests
         public void MiniWindowButtonsAndTheTrayIconDriveThePlayer()
         {
             PlayerJobTests.TryListen("晴天的风");
-            Ui.WaitFor(() => ((MusicDownloader)Ui.Get(Main, "mder")).DownloadCompleted && Wmp.playState == WMPPlayState.wmppsPlaying);
+            Ui.WaitFor(() => PlayerJobTests.Cached() && Wmp.playState == WMPPlayState.wmppsPlaying);
             frmMini fm = (frmMini)Ui.Get(Main, "fm");
             Ui.Call(Main, "btnGotoMiniMode_Click", Main, null);
             Assert.True(Ui.Run(() => fm.Visible && !Main.Visible), "mini shown");
@@ -312,7 +312,7 @@ namespace GMusicBox.Tests
         public void TrayMenuControlsPlayVolumeModeAndOpensOptionsAndAbout()
         {
             PlayerJobTests.TryListen("Lluvia");
-            Ui.WaitFor(() => ((MusicDownloader)Ui.Get(Main, "mder")).DownloadCompleted && Wmp.playState == WMPPlayState.wmppsPlaying);
+            Ui.WaitFor(() => PlayerJobTests.Cached() && Wmp.playState == WMPPlayState.wmppsPlaying);
             Menu notify = Main.mnuNotify;
             MenuItem control = Item(notify, "播放控制(&C)");
             Ui.Run(() => Item(control, "播放/暂停(&P)").PerformClick());

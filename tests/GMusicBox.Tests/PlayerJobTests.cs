@@ -63,13 +63,23 @@ namespace GMusicBox.Tests
         }
 
         /// <summary>
+        /// The playing song's cache download is done, or none was started: a song whose cover and
+        /// lyric are cached plays from its cache file as it is.
+        /// </summary>
+        internal static bool Cached()
+        {
+            MusicDownloader m = (MusicDownloader)Ui.Get(Main, "mder");
+            return m.DownloadCompleted || m.SaveTo == null;
+        }
+
+        /// <summary>
         /// Searches from the main window's box and adds the checked results with "try-listen".
         /// </summary>
         internal static MusicBasicInfo TryListen(string query)
         {
             // As a user does, start the next song once the last one has loaded: the program's
             // loading worker, downloader and timer4 for a song replaced mid-load race each other.
-            Ui.WaitFor(() => Ui.Get(Main, "playing") == null || (!((System.ComponentModel.BackgroundWorker)Ui.Get(Main, "backgroundWorker1")).IsBusy && ((MusicDownloader)Ui.Get(Main, "mder")).DownloadCompleted && Wmp.URL == (string)Ui.Call(Main, "GetCachePath", Ui.Get(Main, "playing"))), 30);
+            Ui.WaitFor(() => Ui.Get(Main, "playing") == null || (!((System.ComponentModel.BackgroundWorker)Ui.Get(Main, "backgroundWorker1")).IsBusy && Cached() && Wmp.URL == (string)Ui.Call(Main, "GetCachePath", Ui.Get(Main, "playing"))), 30);
             Ui.Run(() => Main.txtSearch.Text = query);
             Ui.Post(() => Ui.Call(Main, "btnSearch_Click", Main, null));
             frmSearch search = Ui.Open<frmSearch>();
@@ -121,7 +131,7 @@ namespace GMusicBox.Tests
             TryListen("Slow River");
             MusicBasicInfo first = (MusicBasicInfo)Ui.Get(Main, "playing");
             // Until the cache download is done, the wait-for-buffer timer may pause and resume.
-            Ui.WaitFor(() => ((MusicDownloader)Ui.Get(Main, "mder")).DownloadCompleted && Wmp.playState == WMPPlayState.wmppsPlaying);
+            Ui.WaitFor(() => Cached() && Wmp.playState == WMPPlayState.wmppsPlaying);
             Ui.Call(Main, "btnPlayPause_Click", Main, null);
             Assert.Equal(WMPPlayState.wmppsPaused, Wmp.playState);
             Ui.Call(Main, "btnPlayPause_Click", Main, null);
