@@ -1663,8 +1663,9 @@ namespace GMusicBox {
 			// wins whatever mode was stored.
 			if (!Convert.ToBoolean(FPSs[3])) this.cboDLinearMode.SelectedIndex = 0; else {
 				// A leading 'a' marks a typed angle, and the rest of the stored value replaces the
-				// whole box text.
+				// whole box text with no item selected, which btnOK_Click saves as an angle again.
 				if (s["DLinearMode"].StartsWith("a")) {
+					this.cboDLinearMode.SelectedIndex = -1;
 					this.cboDLinearMode.SelectAll();
 					this.cboDLinearMode.SelectedText = s["DLinearMode"].Substring(1);
 				} else this.cboDLinearMode.SelectedIndex = int.Parse(s["DLinearMode"]) + 1;

@@ -91,10 +91,12 @@ namespace AxWMPLib
         private void SetState(WMPPlayState newState, double newPosition)
         {
             // The program opens and plays files from its workers too; the events go to the UI
-            // thread, as the control's do.
-            if (InvokeRequired)
+            // thread, as the control's do. A hidden control has no handle of its own, so the
+            // window it sits on marshals them.
+            Control ui = TopLevelControl ?? this;
+            if (ui.InvokeRequired)
             {
-                Invoke(new Action<WMPPlayState, double>(SetState), newState, newPosition);
+                ui.Invoke(new Action<WMPPlayState, double>(SetState), newState, newPosition);
                 return;
             }
             position = newPosition;

@@ -184,9 +184,11 @@ namespace GMusicBox.Tests
             Ui.Run(() => Main.AddTask(song, true, "${name}", dir));
             WaitDone(Manager, dir, 2);
 
-            // The row's menu shows the playlist items; "add to" the first list.
+            // The row's menu shows the playlist items; "add to" the first list. The song's lyric
+            // row, highlighted too, adds nothing.
             Downloader[] t = Tasks(Manager, dir);
             HighlightOnly(t[0]);
+            Ui.Run(() => t[1].Highlight = true);
             Ui.Call(Manager, "contextMenu1_Popup", Manager, null);
             Assert.True(Ui.Run(() => Manager.mnuAddToCurrentList.Visible && Manager.mnuAddTo.Visible));
             Ui.Call(Main, "mnuAddTo_Popup", Manager.mnuAddTo, null);
@@ -196,12 +198,23 @@ namespace GMusicBox.Tests
             try
             {
                 Assert.Equal(song.id, Ui.Run(() => lists[0].MusicBasicInfos[count].id));
-                Assert.True(File.Exists((string)Ui.Call(Main, "GetCachePath", song)));
+                Assert.Equal(count + 1, Ui.Run(() => lists[0].MusicBasicInfos.Count));
+                Assert.Equal(new FileInfo(t[0].SavePath).Length, new FileInfo((string)Ui.Call(Main, "GetCachePath", song)).Length);
             }
             finally
             {
                 Ui.Run(() => lists[0].MusicBasicInfos.RemoveAt(count));
             }
+
+            // Downloading it again, after saying yes for each of its rows, replaces both.
+            Ui.Post(() => Main.AddTask(song, true, "${name}", dir));
+            for (int i = 0; i < 2; i++)
+            {
+                Form box = Ui.Open("MessageBoxForm");
+                Ui.Run(() => box.DialogResult = DialogResult.Yes);
+                Ui.WaitFor(() => !box.Visible);
+            }
+            WaitDone(Manager, dir, 2);
             Ui.Run(() => Manager.Hide());
 
             // A second window saves its tasks on exit; the next start's manager reads them back.

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GMusicBox;
@@ -246,6 +247,9 @@ namespace GMusicBox.Tests
             System.Windows.Forms.ListView musics = View(Main, "lvwMusics");
             System.Windows.Forms.ListView topics = View(Main, "lvwTopiclistingdir");
             Ui.WaitFor(() => topics.Items.Count == 3);
+            // The charts load in the background: the last one, which no test clicks, is there.
+            System.Collections.Generic.List<MusicListInfo> slots = (System.Collections.Generic.List<MusicListInfo>)Ui.Get(Main, "chart");
+            Ui.WaitFor(() => slots[slots.Count - 1].MusicBasicInfos.Count > 0);
             Ui.Run(() => ((Expander)Ui.Get(Main, "expTopiclistingdir")).Expanded = true);
             Assert.True(Ui.Run(() => topics.Visible));
             Select(topics, 1);
@@ -266,6 +270,19 @@ namespace GMusicBox.Tests
             Assert.Same(chart[1], Ui.Get(Main, "playing"));
             Ui.WaitFor(() => Main.wmp.playState == WMPPlayState.wmppsPlaying && Main.wmp.URL.EndsWith(chart[1].id + ".mp3"), 30);
             Assert.Equal(1, (int)Ui.Get(Main, "playingtype"));
+
+            // Shuffle plays each song of the three-song chart once in a round.
+            Ui.Call(Main, "btnRandom_Click", Main, null);
+            System.Collections.Generic.List<string> round = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < 3; i++)
+            {
+                Ui.WaitFor(() => PlayerJobTests.Cached() && Main.wmp.playState == WMPPlayState.wmppsPlaying && Main.wmp.Ctlcontrols.currentPosition < 5, 30);
+                Ui.Run(() => Main.wmp.Ctlcontrols.currentPosition = double.Parse(((MusicBasicInfo)Ui.Get(Main, "playing")).duration));
+                Ui.WaitFor(() => Main.wmp.playState == WMPPlayState.wmppsPlaying && Main.wmp.Ctlcontrols.currentPosition < 5, 30);
+                round.Add(((MusicBasicInfo)Ui.Get(Main, "playing")).name);
+            }
+            Assert.Equal(Names(chart).OrderBy(n => n), round.OrderBy(n => n));
+            Ui.Call(Main, "btnforAll_Click", Main, null);
 
             // Try-listen from the search then plays the found song from its list.
             PlayerJobTests.TryListen("Street Lines");

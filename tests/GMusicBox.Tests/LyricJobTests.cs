@@ -71,12 +71,19 @@ namespace GMusicBox.Tests
             Ui.WaitFor(() => View.CurrentLyric != null && View.CurrentLyric.Texts.Contains("Catch the morning train"));
             Ui.Call(Main, "btnLyrics_Click", Main, null);
             frmLyrics playing = Ui.Open<frmLyrics>();
-            Assert.Contains("Catch the morning train", ((TextBox)Ui.Get(playing, "textBox1")).Text);
+            // The song's five lines, without the now-playing caption that the view shows first.
+            string[] lines = ((TextBox)Ui.Get(playing, "textBox1")).Text.Split(new[] { "\r\n" }, StringSplitOptions.None);
+            Assert.Equal(new[] { "Morning Train - The Paper Boats, Anna Reed", "Catch the morning train" }, new[] { lines[0], lines[1] });
+            Assert.Equal(5, lines.Length);
             Ui.Run(() => playing.Close());
             Assert.True(File.Exists(LyricDir + first.id + ".lrc"));
 
-            // A .txt lyric has no times: its lines are spread over the song's duration.
+            // A .txt lyric has no times: its lines are spread over the song's duration. It
+            // follows a song played past its fourth line and loads in full, tip included.
+            Ui.Run(() => Main.wmp.Ctlcontrols.currentPosition = 35);
+            Ui.WaitFor(() => (int)Ui.Get(View, "nowline") >= 3);
             MusicBasicInfo txt = PlayerJobTests.TryListen("草原之歌");
+            Ui.WaitFor(() => ((Label)Ui.Get(Ui.Get(Main, "fpt"), "lblName")).Text == txt.name);
             Ui.WaitFor(() => View.CurrentLyric != null && View.CurrentLyric.Texts.Exists(t => t.Trim() == "蓝蓝的天上白云飘"));
             Lyric spread = View.CurrentLyric;
             Assert.Equal(double.Parse(txt.duration), spread.Times[spread.Times.Count - 1]);

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GMusicBox;
@@ -157,7 +158,8 @@ namespace GMusicBox.Tests
                 Assert.Equal("180", Ui.Run(() => Control<ComboBox>(cfg, "cboDLinearMode").Text));
                 Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), Ui.Run(() => Control<PictureBox>(cfg, "picDTextColor").BackColor.ToArgb()));
                 Assert.False(Ui.Run(() => Control<CheckBox>(cfg, "chkShowNowPlaying").Checked));
-                Close(cfg, false);
+                Close(cfg, true);
+                Assert.Equal("a180", Settings.ReadSetting(Configs + "LyricShow.xml", "DLinearMode"));
             }
         }
         static void Sparse(string path, long length, DateTime accessed)
@@ -202,6 +204,7 @@ namespace GMusicBox.Tests
                 Ui.Post(() => Control<MenuItem>(cfg, "mnuDefault").PerformClick());
                 Ui.WaitFor(() => Control<CheckBox>(cfg, "chkShowWelcome").Checked);
                 Assert.Equal(1024, Ui.Run(() => Control<NumericUpDown>(cfg, "numericUpDown1").Value));
+                Assert.Equal("100%", Ui.Run(() => Control<ComboBox>(cfg, "cboDOpacity").Text));
 
                 // A cancelled import leaves nothing; an import of the file brings its list.
                 Ui.Post(() => Control<MenuItem>(cfg, "mnuImport").PerformClick());
@@ -261,6 +264,9 @@ namespace GMusicBox.Tests
             string shown = Ui.Run(() => size.Text);
             Ui.Post(() => Ui.Call(cfg, "linkLabel5_LinkClicked", cfg, click));
             Answer(DialogResult.Yes);
+            // The "cleared" box belongs to the UI thread (one shown from the worker never returns).
+            Form done = Ui.Open("MessageBoxForm");
+            Assert.False(Ui.Run(() => done.InvokeRequired));
             Assert.Contains(shown, Answer(DialogResult.OK));
             Ui.WaitFor(() => size.Text == "0 Bytes");
             Assert.False(Ui.Run(() => { foreach (Form f in Application.OpenForms) if (f is frmLoading) return true; return false; }));
@@ -300,6 +306,8 @@ namespace GMusicBox.Tests
                     Close(cfg, true);
                     Assert.Equal(user, Settings.SettingSavePath);
                     Assert.True(File.Exists(user + @"\Config\Configs\Config.xml"));
+                    Assert.True(File.Exists(list));
+                    Assert.False(File.Exists(program + @"\Config\Configs\Config.xml"));
                     Assert.Equal(downloads, File.ReadAllText(user + @"\Config\Downloads.xml"));
                 }
                 finally
@@ -363,6 +371,17 @@ namespace GMusicBox.Tests
                 Ui.WaitFor(() => Main.wmp.settings.volume == 55);
             }
             Assert.DoesNotContain(-1, (int[])Ui.Get(Main, "hotkeys"));
+
+            // Switched off, the hotkeys are not registered at the next start either.
+            using (new SavedConfig())
+            {
+                frmConfig cfg = OpenConfig();
+                Ui.Run(() => Control<CheckBox>(cfg, "chkHotKey").Checked = false);
+                Close(cfg, true);
+                frmMain next = Ui.Run(() => { frmMain f = new frmMain(); f.Show(); return f; });
+                Assert.Equal(new int[7], ((int[])Ui.Get(next, "hotkeys")).Take(7));
+                Ui.Run(() => next.Dispose());
+            }
         }
 
         [Fact]

@@ -107,7 +107,8 @@ namespace GMusicBox.Tests
             MusicBasicInfo song = TryListen("Sakura Road");
             Assert.Equal("Sakura Road", song.name);
             System.Windows.Forms.ListView musics = (System.Windows.Forms.ListView)Ui.Get(Main, "lvwMusics");
-            Assert.Contains(Ui.Run(() => { foreach (ListViewItem i in musics.Items) if (i.Text == "Sakura Road") return i.Text; return null; }), new[] { "Sakura Road" });
+            // The row's fourth column, 总时长, holds its duration.
+            Assert.Equal("00:45", Ui.Run(() => { foreach (ListViewItem i in musics.Items) if (i.Text == "Sakura Road") return i.SubItems[3].Text; return null; }));
         }
 
         [Fact]
@@ -120,6 +121,7 @@ namespace GMusicBox.Tests
             Ui.WaitFor(() => Ui.Get(lyric, "lyric") != null && ((Lyric)Ui.Get(lyric, "lyric")).Texts.Count > 2);
             PictureBox thumb = (PictureBox)Ui.Get(Main, "pictureBox4");
             Ui.WaitFor(() => thumb.Image != null);
+            Ui.WaitFor(() => File.Exists(Settings.SettingSavePath + @"\Cache\Thumbnails\" + song.albumId + ".jpg"));
             Ui.WaitFor(() => Wmp.Ctlcontrols.currentPosition > 1);
             Assert.Equal(cache, Wmp.URL);
         }
@@ -145,6 +147,22 @@ namespace GMusicBox.Tests
             bool muted = Wmp.settings.mute;
             Ui.Call(Main, "btnMute_Click", Main, null);
             Assert.NotEqual(muted, Wmp.settings.mute);
+            // The volume menu greys 增大 and 减小 while muted and gives them back after unmuting.
+            MenuItem add = (MenuItem)Ui.Get(Main, "mnuVolumeAdd"), decrease = (MenuItem)Ui.Get(Main, "mnuVolumeDecrease");
+            if (!Wmp.settings.mute)
+                Ui.Call(Main, "btnMute_Click", Main, null);
+            Ui.Call(Main, "mnuVolumeControl_Popup", Main, null);
+            Assert.False(add.Enabled || decrease.Enabled);
+            Ui.Run(() => ((MenuItem)Ui.Get(Main, "mnuMute")).PerformClick());
+            Ui.Call(Main, "mnuVolumeControl_Popup", Main, null);
+            Assert.True(add.Enabled && decrease.Enabled);
+            // The knob dragged past the right end gives the loudest volume.
+            ButtonX knob = (ButtonX)Ui.Get(Main, "btnVolume");
+            Ui.Set(Main, "mouse_offset", new System.Drawing.Point(10000, 0));
+            Ui.Call(Main, "btnVolume_MouseMove", knob, new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0));
+            Assert.Equal(100, Wmp.settings.volume);
+            Ui.Call(Main, "mnuVolumeControl_Popup", Main, null);
+            Assert.False(add.Enabled);
 
             // Repeat-all: at the end of the song the next one in the list plays.
             Ui.Call(Main, "btnforAll_Click", Main, null);
