@@ -352,8 +352,9 @@ namespace GMusicBox
                         // btnRandom, btnforAll and btnaFor.
                         if (loopMode == 0)
                         {
-                            // Candidates are the indices of songs not yet played in this shuffle
-                            // round.
+                            // When every song has played, all flags are cleared so a new round
+                            // starts. Candidates are the indices of songs not yet played in it.
+                            if (Array.IndexOf(tags, false) == -1) tags = new bool[tags.Length];
                             List<int> i1 = new List<int>();
                             for (int i = 0; i < tags.Length; i++)
                             {
@@ -367,9 +368,6 @@ namespace GMusicBox
                             r1 = i1[r1];
                             tags[r1] = true;
                             SetPlaying(playingl, r1);
-                            // When the last unplayed song is chosen, all flags are cleared so the
-                            // next round starts fresh.
-                            if (i1.Count == 1) tags = new bool[tags.Length];
                         }
                         else if (loopMode == 1)
                         {

@@ -271,17 +271,18 @@ namespace GMusicBox.Tests
             Ui.WaitFor(() => Main.wmp.playState == WMPPlayState.wmppsPlaying && Main.wmp.URL.EndsWith(chart[1].id + ".mp3"), 30);
             Assert.Equal(1, (int)Ui.Get(Main, "playingtype"));
 
-            // Shuffle plays each song of the three-song chart once in a round.
+            // Shuffle plays each song of the three-song chart once in a round, then starts another.
             Ui.Call(Main, "btnRandom_Click", Main, null);
             System.Collections.Generic.List<string> round = new System.Collections.Generic.List<string>();
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < 4; i++)
             {
                 Ui.WaitFor(() => PlayerJobTests.Cached() && Main.wmp.playState == WMPPlayState.wmppsPlaying && Main.wmp.Ctlcontrols.currentPosition < 5, 30);
                 Ui.Run(() => Main.wmp.Ctlcontrols.currentPosition = double.Parse(((MusicBasicInfo)Ui.Get(Main, "playing")).duration));
                 Ui.WaitFor(() => Main.wmp.playState == WMPPlayState.wmppsPlaying && Main.wmp.Ctlcontrols.currentPosition < 5, 30);
                 round.Add(((MusicBasicInfo)Ui.Get(Main, "playing")).name);
             }
-            Assert.Equal(Names(chart).OrderBy(n => n), round.OrderBy(n => n));
+            Assert.Equal(Names(chart).OrderBy(n => n), round.Take(3).OrderBy(n => n));
+            Assert.Contains(round[3], Names(chart));
             Ui.Call(Main, "btnforAll_Click", Main, null);
 
             // Try-listen from the search then plays the found song from its list.
