@@ -226,11 +226,14 @@ namespace GMusicBox
                 Invoke(new SetLyricCallBack(SetLyric), l);
             else
             {
+                if (l != lyric)
+                {
+                    nowline = 0;
+                    current = 0;
+                }
                 lyric = l;
                 if (l == null)
                     return;
-                current = 0;
-                nowline = 0;
                 if (lyric.Times != null && lyric.Texts != null)
                 {
                     // bounds is sized from Times but filled from Texts. Both lists are expected to

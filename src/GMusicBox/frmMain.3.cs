@@ -257,10 +257,7 @@ namespace GMusicBox
             int[] k;
             Downloader[] dwrr=fder.FindHighlight(out k);
             if (dwrr.Length == 0) return;
-            // targetlist is captured before selindex is changed, so songs go to the list selected
-            // at click time.
-            int targetlist = selindex;
-            if (selltype != 0) selindex = 0;
+            int targetlist = selltype == 0 ? selindex : 0;
             for (int i = 0; i < dwrr.Length; i++)
             {
                 if (Path.GetExtension(dwrr[i].SavePath).ToLower() == ".lrc") continue;
@@ -352,9 +349,10 @@ namespace GMusicBox
                         // btnRandom, btnforAll and btnaFor.
                         if (loopMode == 0)
                         {
-                            // When every song has played, all flags are cleared so a new round
-                            // starts. Candidates are the indices of songs not yet played in it.
-                            if (Array.IndexOf(tags, false) == -1) tags = new bool[tags.Length];
+                            // When every song has played, or the flags were sized for another list,
+                            // a new round sized to the playing list starts. Candidates are the
+                            // indices of songs not yet played in it.
+                            if (Array.IndexOf(tags, false) == -1 || tags.Length != GetCurrentList().Length) tags = new bool[GetCurrentList().Length];
                             List<int> i1 = new List<int>();
                             for (int i = 0; i < tags.Length; i++)
                             {

@@ -206,6 +206,20 @@ namespace GMusicBox.Tests
                 Ui.Run(() => lists[0].MusicBasicInfos.RemoveAt(count));
             }
 
+            // 添加至当前播放列表 with a chart shown adds to the first list; the chart stays shown.
+            ListJobTests.ShowChart(Main, 2);
+            HighlightOnly(t[0]);
+            Ui.Run(() => Manager.mnuAddToCurrentList.PerformClick());
+            try
+            {
+                Assert.Equal(song.id, Ui.Run(() => lists[0].MusicBasicInfos[count].id));
+                Assert.Equal(2, (int)Ui.Get(Main, "selindex"));
+            }
+            finally
+            {
+                Ui.Run(() => lists[0].MusicBasicInfos.RemoveAt(count));
+            }
+
             // Downloading it again, after saying yes for each of its rows, replaces both.
             Ui.Post(() => Main.AddTask(song, true, "${name}", dir));
             for (int i = 0; i < 2; i++)

@@ -125,7 +125,7 @@ namespace GMusicBox.Tests
         /// <summary>
         /// Shows a chart in the song view, as clicking it in the chart section does.
         /// </summary>
-        static MusicBasicInfo[] ShowChart(frmMain f, int index)
+        internal static MusicBasicInfo[] ShowChart(frmMain f, int index)
         {
             System.Windows.Forms.ListView charts = View(f, "lvwSongList");
             Ui.Run(() => ((Expander)Ui.Get(f, "expChart")).Expanded = true);
@@ -273,6 +273,8 @@ namespace GMusicBox.Tests
 
             // Shuffle plays each song of the three-song chart once in a round, then starts another.
             Ui.Call(Main, "btnRandom_Click", Main, null);
+            // Looking at the four-song topic sizes the flags to it; the picks stay in the chart.
+            Select(topics, 1);
             System.Collections.Generic.List<string> round = new System.Collections.Generic.List<string>();
             for (int i = 0; i < 4; i++)
             {

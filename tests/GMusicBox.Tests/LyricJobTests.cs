@@ -82,6 +82,9 @@ namespace GMusicBox.Tests
             // follows a song played past its fourth line and loads in full, tip included.
             Ui.Run(() => Main.wmp.Ctlcontrols.currentPosition = 35);
             Ui.WaitFor(() => (int)Ui.Get(View, "nowline") >= 3);
+            // Unticking 卡拉OK效果 redraws the same lyric, still at its line and time.
+            MenuItem kalaok = (MenuItem)Ui.Get(Main, "mnuKalaOK");
+            Assert.True(Ui.Run(() => { kalaok.PerformClick(); bool kept = (int)Ui.Get(View, "nowline") >= 3 && View.CurrentProgress >= 35; kalaok.PerformClick(); return kept; }));
             MusicBasicInfo txt = PlayerJobTests.TryListen("草原之歌");
             Ui.WaitFor(() => ((Label)Ui.Get(Ui.Get(Main, "fpt"), "lblName")).Text == txt.name);
             Ui.WaitFor(() => View.CurrentLyric != null && View.CurrentLyric.Texts.Exists(t => t.Trim() == "蓝蓝的天上白云飘"));

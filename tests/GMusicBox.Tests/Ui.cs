@@ -15,6 +15,8 @@ namespace GMusicBox.Tests
     {
         static Form host;
         static frmMain main;
+        static Thread thread;
+        static Exception ended;
 
         static Form Host
         {
@@ -26,12 +28,13 @@ namespace GMusicBox.Tests
                     {
                         TestEnvironment.Init();
                         ManualResetEvent ready = new ManualResetEvent(false);
-                        Thread t = new Thread(delegate ()
+                        Thread t = thread = new Thread(delegate ()
                         {
                             host = new Form();
                             IntPtr h = host.Handle;
                             ready.Set();
-                            Application.Run();
+                            try { Application.Run(); }
+                            catch (Exception e) { ended = e; }
                         });
                         t.IsBackground = true;
                         t.SetApartmentState(ApartmentState.STA);
@@ -45,12 +48,26 @@ namespace GMusicBox.Tests
 
         public static T Run<T>(Func<T> f)
         {
-            return (T)Host.Invoke(f);
+            return (T)Answer(f);
         }
 
         public static void Run(Action a)
         {
-            Host.Invoke(a);
+            Answer(a);
+        }
+
+        /// <summary>
+        /// Runs d on the UI thread. A UI thread that an exception ended fails the call instead of
+        /// leaving it waiting.
+        /// </summary>
+        static object Answer(Delegate d)
+        {
+            if (!Host.InvokeRequired)
+                return Host.Invoke(d);
+            IAsyncResult r = Host.BeginInvoke(d);
+            while (!r.AsyncWaitHandle.WaitOne(1000))
+                Assert.True(thread.IsAlive, "the UI thread ended: " + ended);
+            return Host.EndInvoke(r);
         }
 
         /// <summary>
