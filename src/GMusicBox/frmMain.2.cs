@@ -200,6 +200,8 @@ namespace GMusicBox
 					ListViewItem lvi=(ListViewItem)Invoke(c1,new object[]{i});
 					MusicBasicInfo[] mb;
 					MusicChartInfo info=MusicInfoGetter.GetChartInfo(lvi.Tag.ToString(), out mb);
+					// A chart that fails to load gives null; its slot stays empty for the next click.
+					if (info == null) continue;
 					MusicListInfo mli = new MusicListInfo(info.name);
 					mli.MusicBasicInfos.AddRange(mb);
 					chart[i] = mli;
@@ -240,8 +242,13 @@ namespace GMusicBox
 				defaultPath = form2.textBox2.Text;
 				// This reverses the substitution so the typed file name is saved as a reusable
 				// template. Name is replaced before artist, then album, so overlapping text goes
-				// to the first matching placeholder.
-				namerules = form2.textBox3.Text.Replace(mbinfo.name, "${name}").Replace(mbinfo.artist.Replace("|", " ").Trim(), "${artist}").Replace(mbinfo.album, "${album}").Replace(".mp3", "");
+				// to the first matching placeholder; an empty value has nothing to replace.
+				string artist = mbinfo.artist.Replace("|", " ").Trim();
+				namerules = form2.textBox3.Text;
+				if (!string.IsNullOrEmpty(mbinfo.name)) namerules = namerules.Replace(mbinfo.name, "${name}");
+				if (artist != "") namerules = namerules.Replace(artist, "${artist}");
+				if (!string.IsNullOrEmpty(mbinfo.album)) namerules = namerules.Replace(mbinfo.album, "${album}");
+				namerules = namerules.Replace(".mp3", "");
 				Settings initial = new Settings(Settings.SettingSavePath + @"\Config\Configs\Main.xml");
 				initial["LastDownloadSavePath"] = defaultPath;
 				initial["LastDownloadNameRules"] = namerules;
@@ -645,7 +652,7 @@ namespace GMusicBox
 			{
 				if (onlyPlaying && wmp.playState != WMPLib.WMPPlayState.wmppsPlaying)
 					break;
-				if (playingtype == 2 && lvwMusics.Items.Count > playingi)
+				if (playingtype == 2 && lvwTopiclistingdir.Items.Count > playingl)
 				{
 					lvwTopiclistingdir.Items[playingl].ForeColor = Color.Blue;
 					lvwTopiclistingdir.Items[playingl].ImageIndex = 0;

@@ -89,10 +89,10 @@ namespace GMusicBox
                 }
                 for (int j = 0; j < lvwLists.Items.Count; j++)
                 {
-                    // The list name and song entries are concatenated into XML without escaping.
+                    // The list name is escaped for XML; each song entry escapes its own text.
                     // Entry j pairs lvwLists item j with mbi[j], so both must stay in the same
                     // order.
-                    string str = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"no\" ?>\r\n<results>\r\n\t<listname>" + lvwLists.Items[j].Text + "</listname>\r\n\t<songlist>\r\n";
+                    string str = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"no\" ?>\r\n<results>\r\n\t<listname>" + System.Security.SecurityElement.Escape(lvwLists.Items[j].Text) + "</listname>\r\n\t<songlist>\r\n";
                     for (int i = 0; i < mbi[j].MusicBasicInfos.Count; i++)
                     {
                         str += mbi[j].MusicBasicInfos[i].ToXML(2);
@@ -433,9 +433,10 @@ namespace GMusicBox
         }
         private void pictureBox2_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(180, 210, 241)), 
-                new Rectangle(1, 5, btnVolume.Left+8, 2));
-            e.Graphics.DrawLine(new Pen(Color.FromArgb(102, 148, 227)), new Point(1,7), new Point(btnVolume.Left + 8, 7));
+            using (SolidBrush sb = new SolidBrush(Color.FromArgb(180, 210, 241)))
+                e.Graphics.FillRectangle(sb, new Rectangle(1, 5, btnVolume.Left+8, 2));
+            using (Pen p = new Pen(Color.FromArgb(102, 148, 227)))
+                e.Graphics.DrawLine(p, new Point(1,7), new Point(btnVolume.Left + 8, 7));
         }
         private void panProgress_Paint(object sender, PaintEventArgs e)
         {
@@ -448,21 +449,26 @@ namespace GMusicBox
                     // The grey bar shows download progress: full width once complete, otherwise
                     // width × downloaded / total. For example, a 203-pixel panel with 40%
                     // downloaded gives about 80 pixels.
-                    if (mder.DownloadCompleted)
-                        e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(216, 216, 216)),
-                            new Rectangle(1, 1, panProgress.Width - 3, 3));
-                    else
-                        e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(216, 216, 216)),
-                            new Rectangle(1, 1, (int)((double)(panProgress.Width - 3) / (double)mder.TotalSize * mder.DownloadedSize), 3));
+                    using (SolidBrush sb = new SolidBrush(Color.FromArgb(216, 216, 216)))
+                    {
+                        if (mder.DownloadCompleted)
+                            e.Graphics.FillRectangle(sb,
+                                new Rectangle(1, 1, panProgress.Width - 3, 3));
+                        else
+                            e.Graphics.FillRectangle(sb,
+                                new Rectangle(1, 1, (int)((double)(panProgress.Width - 3) / (double)mder.TotalSize * mder.DownloadedSize), 3));
+                    }
                     if (wmp.playState == WMPLib.WMPPlayState.wmppsPlaying || wmp.playState == WMPLib.WMPPlayState.wmppsPaused)
                     {
                         try
                         {
                             // The blue bar is the play position: (width − 3) / duration × current
                             // position. The inner catch covers an unparsable or zero duration.
-                            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(180, 210, 241)),
+                            using (SolidBrush sb = new SolidBrush(Color.FromArgb(180, 210, 241)))
+                                e.Graphics.FillRectangle(sb,
                                                 new Rectangle(1, 1, (int)((panProgress.Width - 3) / double.Parse(playing.duration) * wmp.Ctlcontrols.currentPosition), 2));
-                            e.Graphics.DrawLine(new Pen(Color.FromArgb(102, 148, 227)), new Point(1, 3), new Point((int)((panProgress.Width - 3) / double.Parse(playing.duration) * wmp.Ctlcontrols.currentPosition), 3));
+                            using (Pen p = new Pen(Color.FromArgb(102, 148, 227)))
+                                e.Graphics.DrawLine(p, new Point(1, 3), new Point((int)((panProgress.Width - 3) / double.Parse(playing.duration) * wmp.Ctlcontrols.currentPosition), 3));
                         }
                         catch { }
                     }
@@ -507,9 +513,9 @@ namespace GMusicBox
                     saveLyric = saveLyric.Insert(0, Settings.SettingSavePath);
                 saveLyric += playing.id + ".lrc";
                 MusicDownloadInfo mdi=default(MusicDownloadInfo);
-                // Download info is fetched only when the cover or the lyric is missing locally.
-                // Otherwise mdi stays null and playback relies on the cached song.
-                if (!File.Exists(saveThumbnails) || !File.Exists(saveLyric))
+                // Download info is fetched only when the cover, the lyric or the song is missing
+                // locally. Otherwise mdi stays null and playback relies on the cached song.
+                if (!File.Exists(saveThumbnails) || !File.Exists(saveLyric) || !File.Exists(GetCachePath(playing)))
                      mdi = MusicInfoGetter.GetDownloadUrlFromXML(playing);
                 LoadPicture(playing, mdi);
                 e.Result = LyricsDownloader.DownloadLyrics(playing, mdi);

@@ -619,14 +619,16 @@ namespace GMusicBox
             // Only user lists (selltype 0) can be edited; charts and topics are read-only.
             if (selltype != 0) return;
             bool need = false;
+            // The state before the playing song is stopped decides below whether playback moves on.
+            WMPLib.WMPPlayState state = wmp.playState;
             // Walks the checked items from last to first so each RemoveAt leaves the lower indices
             // still to be removed unchanged.
             for (int i = lvwMusics.CheckedItems.Count - 1; i >= 0; i--)
             {
                 // A removed song above the playing one shifts it up by one; playingi follows so it
                 // still names the same song.
-                if (playingl == selindex && playingi > lvwMusics.CheckedItems[i].Index) playingi--;
-                else if (playingl == selindex && playingi == lvwMusics.CheckedItems[i].Index)
+                if (playingtype == 0 && playingl == selindex && playingi > lvwMusics.CheckedItems[i].Index) playingi--;
+                else if (playingtype == 0 && playingl == selindex && playingi == lvwMusics.CheckedItems[i].Index)
                 {
                     mder.Stop();
                     mder = new MusicDownloader();
@@ -648,7 +650,7 @@ namespace GMusicBox
             if (need) EraserInfos();
             // After the playing song is removed, playback moves to the song now at its index,
             // clamped to the last one. An emptied list clears the info instead.
-            if (need && (wmp.playState == WMPLib.WMPPlayState.wmppsPlaying || wmp.playState == WMPLib.WMPPlayState.wmppsPaused || wmp.playState == WMPLib.WMPPlayState.wmppsTransitioning))
+            if (need && (state == WMPLib.WMPPlayState.wmppsPlaying || state == WMPLib.WMPPlayState.wmppsPaused || state == WMPLib.WMPPlayState.wmppsTransitioning))
                 if (mbi[lvwLists.SelectedItems[0].Index].MusicBasicInfos.Count > 0)
                     SetPlaying(Math.Min(mbi[lvwLists.SelectedItems[0].Index].MusicBasicInfos.Count - 1, playingi));
                 else EraserInfos();

@@ -504,8 +504,8 @@ namespace GMusicBox
                 ListViewItem item = lvwMusics.SelectedItems[0];
                 ListViewItem.ListViewSubItem subitem = item.GetSubItemAt(lvwMusicClick, lvwMusics.SelectedItems[0].Position.Y);
                 // Text with ':' at position 2 looks like a duration such as "03:45", so no search
-                // is offered for it.
-                if (subitem.Text.Length <= 2 || subitem.Text[2] != ':')
+                // is offered for it, nor where no cell is under the click.
+                if (subitem != null && (subitem.Text.Length <= 2 || subitem.Text[2] != ':'))
                 {
                     mnuSearchMusic.Visible = true;
                     mnuSearchMusic.Text = "搜索“" + subitem.Text + "”(&S)...";
@@ -641,7 +641,7 @@ namespace GMusicBox
             {
                 string s = "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"no\" ?>\r\n" +
                     "<results>\r\n" +
-                    "	<listname>" + lvwLists.Items[lvwLists.SelectedItems[0].Index].Text + "</listname>\r\n" +
+                    "	<listname>" + System.Security.SecurityElement.Escape(lvwLists.Items[lvwLists.SelectedItems[0].Index].Text) + "</listname>\r\n" +
                     "	<songlist>\r\n";
                 for (int i = 0; i < mbi[lvwLists.SelectedItems[0].Index].MusicBasicInfos.Count; i++)
                 {
@@ -687,7 +687,9 @@ namespace GMusicBox
                 }
                 else if (playingtype == 0 && playingl > lvwLists.SelectedItems[0].Index)
                     playingl--;
-                if (playingtype == 0 && playingl == 0 && mbi[0].MusicBasicInfos.Count > playingi)
+                // A playing index past the end of the list that is list 0 after the removal goes back
+                // to its first song.
+                if (playingtype == 0 && playingl == 0 && mbi[lvwLists.SelectedItems[0].Index == 0 ? 1 : 0].MusicBasicInfos.Count <= playingi)
                     playingi = 0;
                 // The data list is removed before the view item, and the two must stay in the same
                 // order.

@@ -115,11 +115,11 @@ namespace GMusicBox
 			{
 				// Each deleted entry above the playing one moves it up by one. Example: playing at
 				// 5 and rows 1 and 3 deleted gives playingi 3.
-				if (playingl == selindex && playingi > lvwMusics.SelectedItems[i].Index)
+				if (playingtype == 0 && playingl == selindex && playingi > lvwMusics.SelectedItems[i].Index)
 				{
 					playingi--;
 				}
-				else if (playingl == selindex && playingi == lvwMusics.SelectedItems[i].Index)
+				else if (playingtype == 0 && playingl == selindex && playingi == lvwMusics.SelectedItems[i].Index)
 				{
 					//正在播放被删除的歌曲
 					//播放器停止播放
@@ -166,7 +166,7 @@ namespace GMusicBox
 
 			bool nowplaying = false;
 
-			if (playingl == selindex)
+			if (playingtype == 0 && playingl == selindex)
 			{
 				for (int i = 0; i < lvwMusics.SelectedItems.Count; i++)
 				{
@@ -195,6 +195,9 @@ namespace GMusicBox
 				{
 					ListViewItem lvi = lvwMusics.SelectedItems[i];
 					int lvindex = lvwMusics.SelectedItems[i].Index;
+					// An unselected playing song that the move passes shifts down by one.
+					if (!nowplaying && playingtype == 0 && playingl == selindex && lvindex > playingi && lvindex - selFirstIndex <= playingi)
+						playingi++;
 					lvwMusics.Items.RemoveAt(lvindex);
 					// Moves the view item and the data entry by the same offset at each step, so
 					// the view and MusicBasicInfos stay in the same order.
@@ -223,7 +226,7 @@ namespace GMusicBox
 
 			bool nowplaying = false;
 
-			if (playingl == selindex)
+			if (playingtype == 0 && playingl == selindex)
 			{
 				for (int i = 0; i < lvwMusics.SelectedItems.Count; i++)
 				{
@@ -232,10 +235,9 @@ namespace GMusicBox
 				}
 			}
 
-			if (nowplaying)
+			// The whole selection moves up by one only when the first selected row is above 0.
+			if (nowplaying && lvwMusics.SelectedItems[0].Index > 0)
 			{
-				// Assumes the whole selection moves up by one. This holds only when the first
-				// selected row is above 0.
 				playingi--;
 			}
 
@@ -248,6 +250,8 @@ namespace GMusicBox
 				{
 					ListViewItem lvi = lvwMusics.SelectedItems[i];
 					int lvindex = lvwMusics.SelectedItems[i].Index;
+					if (!nowplaying && playingtype == 0 && playingl == selindex && lvindex - 1 == playingi)
+						playingi++;
 					lvwMusics.Items.RemoveAt(lvindex);
 					lvwMusics.Items.Insert(lvindex - 1, lvi);
 
@@ -274,7 +278,7 @@ namespace GMusicBox
 
 			bool nowplaying = false;
 
-			if (playingl == selindex)
+			if (playingtype == 0 && playingl == selindex)
 			{
 				for (int i = 0; i < lvwMusics.SelectedItems.Count; i++)
 				{
@@ -283,7 +287,8 @@ namespace GMusicBox
 				}
 			}
 
-			if (nowplaying)
+			// The whole selection moves down by one only when the last selected row is above the end.
+			if (nowplaying && lvwMusics.SelectedItems[lvwMusics.SelectedItems.Count - 1].Index < lvwMusics.Items.Count - 1)
 			{
 				playingi++;
 			}
@@ -300,6 +305,8 @@ namespace GMusicBox
 				{
 					ListViewItem lvi = lvwMusics.SelectedItems[i];
 					int lvindex = lvwMusics.SelectedItems[i].Index;
+					if (!nowplaying && playingtype == 0 && playingl == selindex && lvindex + 1 == playingi)
+						playingi--;
 					lvwMusics.Items.RemoveAt(lvindex);
 					lvwMusics.Items.Insert(lvindex + 1, lvi);
 
@@ -326,7 +333,7 @@ namespace GMusicBox
 
 			bool nowplaying = false;
 
-			if (playingl == selindex)
+			if (playingtype == 0 && playingl == selindex)
 			{
 				for (int i = 0; i < lvwMusics.SelectedItems.Count; i++)
 				{
@@ -352,6 +359,8 @@ namespace GMusicBox
 				{
 					ListViewItem lvi = lvwMusics.SelectedItems[i];
 					int lvindex = lvwMusics.SelectedItems[i].Index;
+					if (!nowplaying && playingtype == 0 && playingl == selindex && lvindex < playingi && playingi <= lvindex + lvwMusics.Items.Count - selLastIndex2 - 1)
+						playingi--;
 					lvwMusics.Items.RemoveAt(lvindex);
 					// The view insert runs after the removal, so Items.Count is one less at this
 					// point. The data insert below subtracts 1 to match the pre-removal count.

@@ -91,6 +91,15 @@ namespace GMusicBox.Tests
                     Assert.Contains("[00:", File.ReadAllText(Path.Combine(dir, name + ".lrc")));
                 }
                 Assert.Equal("${artist} - ${name} (${album})", Settings.ReadSetting(Configs + "Main.xml", "LastDownloadNameRules"));
+
+                // A song with no album, as the service's reply leaves it, is queued and its name
+                // rule kept.
+                MusicBasicInfo noAlbum = Song("Slow River");
+                noAlbum.album = null;
+                Ui.Post(() => { bool lrc = false; string rule = "${name}", path = dir; Main.AddTask(noAlbum, ref lrc, ref rule, ref path); });
+                how = Ui.Open<frmHowToDownload>();
+                Ui.Run(() => how.DialogResult = DialogResult.OK);
+                Ui.WaitFor(() => Settings.ReadSetting(Configs + "Main.xml", "LastDownloadNameRules") == "${name}");
             }
             finally
             {

@@ -139,9 +139,9 @@ namespace GMusicBox.Tests
         {
             System.Windows.Forms.ListView lists = View(Main, "lvwLists");
             System.Windows.Forms.ListView musics = View(Main, "lvwMusics");
-            int trip = NewList(Main, "Road Trip");
-            Assert.Equal("Road Trip", Ui.Run(() => lists.Items[trip].Text));
-            Assert.Equal("Road Trip", List(Main, trip).Name);
+            int trip = NewList(Main, "Road & Trip");
+            Assert.Equal("Road & Trip", Ui.Run(() => lists.Items[trip].Text));
+            Assert.Equal("Road & Trip", List(Main, trip).Name);
 
             // Three checked chart songs by the add-to button's menu item, a fourth selected one by
             // the song menu's add-to item.
@@ -149,7 +149,10 @@ namespace GMusicBox.Tests
             Ui.Run(() => { for (int i = 0; i < 3; i++) musics.Items[i].Checked = true; });
             Ui.Call(Main, "AddToListFromMenu", new MenuItem { Tag = Ui.Run(() => lists.Items[trip]) }, EventArgs.Empty);
             Select(musics, 3);
+            // Opened right of the last column, the menu offers no cell search.
+            Ui.Call(Main, "lvwMusics_MouseDown", musics, new MouseEventArgs(MouseButtons.Right, 1, Ui.Run(() => musics.ClientSize.Width) - 5, 5, 0));
             Ui.Call(Main, "mnuMusic_Popup", Main, null);
+            Assert.False(Ui.Run(() => Menu(Main, "mnuSearchMusic").Visible));
             Ui.Run(() => Menu(Main, "mnuMusicAddTo").MenuItems[trip].PerformClick());
             Assert.Equal(Names(new[] { chart[0], chart[1], chart[2], chart[3] }), Names(List(Main, trip).MusicBasicInfos));
 
@@ -163,8 +166,16 @@ namespace GMusicBox.Tests
             Assert.Equal(Texts(musics), Names(List(Main, trip).MusicBasicInfos));
             Select(musics, 0);
             Ui.Run(() => Menu(Main, "mnuMusicDelete").PerformClick());
+            // The chart of the same index plays on while its row is deleted from the list.
+            MusicBasicInfo[] same = ShowChart(Main, trip);
+            Select(musics, 2);
+            Ui.Call(Main, "lvwMusics_DoubleClick", musics, EventArgs.Empty);
+            Ui.WaitFor(() => PlayerJobTests.Cached() && Main.wmp.playState == WMPPlayState.wmppsPlaying && Main.wmp.URL.EndsWith(same[2].id + ".mp3"), 30);
+            Select(lists, trip);
             Ui.Run(() => musics.Items[2].Checked = true);
             Ui.Call(Main, "btnDelete_Click", Main, null);
+            Assert.Same(same[2], Ui.Get(Main, "playing"));
+            Assert.EndsWith(same[2].id + ".mp3", Main.wmp.URL);
             Assert.Equal(new[] { chart[1].name, chart[0].name }, Texts(musics));
             Assert.Equal(Texts(musics), Names(List(Main, trip).MusicBasicInfos));
 
@@ -173,7 +184,7 @@ namespace GMusicBox.Tests
             Select(lists, trip);
             Ui.Post(() => Menu(Main, "mnuListOutput").PerformClick());
             AnswerFileDialog(file);
-            Assert.Contains("<listname>Road Trip</listname>", File.ReadAllText(file));
+            Assert.Contains("<listname>Road &amp; Trip</listname>", File.ReadAllText(file));
             int copy = NewList(Main, "Copy");
             Select(lists, copy);
             Ui.Post(() => Menu(Main, "mnuListInput").PerformClick());
@@ -227,17 +238,33 @@ namespace GMusicBox.Tests
             Assert.Equal("A", playingList());
             Assert.Equal(Texts(lists), Ui.Run(() => ((System.Collections.Generic.List<MusicListInfo>)Ui.Get(Main, "mbi")).ConvertAll(l => l.Name).ToArray()));
 
-            // The playing song moved to the end is still the one playingi names.
+            // The playing song moved, passed over or left in place by a move is still the one
+            // playingi names.
+            Func<MusicBasicInfo> playingSong = () => List(Main, (int)Ui.Get(Main, "playingl")).MusicBasicInfos[(int)Ui.Get(Main, "playingi")];
             Select(lists, Array.IndexOf(Texts(lists), "A"));
-            Select(musics, 1);
-            Ui.Run(() => Menu(Main, "mnuMoveToEnd").PerformClick());
-            Assert.Same(playing, List(Main, (int)Ui.Get(Main, "playingl")).MusicBasicInfos[(int)Ui.Get(Main, "playingi")]);
+            foreach (var move in new[] { Tuple.Create("mnuMoveToEnd", new[] { 1 }), Tuple.Create("mnuMoveToEnd", new[] { 0 }), Tuple.Create("mnuMoveToTop", new[] { 2 }),
+                Tuple.Create("mnuMoveDown", new[] { 1 }), Tuple.Create("mnuMoveUp", new[] { 2 }), Tuple.Create("mnuMoveUp", new[] { 0, 2 }), Tuple.Create("mnuMoveDown", new[] { 2 }) })
+            {
+                Select(musics, move.Item2);
+                Ui.Run(() => Menu(Main, move.Item1).PerformClick());
+                Assert.Same(playing, playingSong());
+            }
 
-            // Deleting a list above the playing one shifts it up by one.
+            // Deleting the playing song moves on to the song now at its place.
+            Ui.WaitFor(() => PlayerJobTests.Cached() && Main.wmp.playState == WMPPlayState.wmppsPlaying, 30);
+            Ui.Run(() => musics.Items[2].Checked = true);
+            Ui.Call(Main, "btnDelete_Click", Main, null);
+            playing = List(Main, (int)Ui.Get(Main, "playingl")).MusicBasicInfos[1];
+            Ui.WaitFor(() => Ui.Get(Main, "playing") == playing && Main.wmp.playState == WMPPlayState.wmppsPlaying, 30);
+
+            // Deleting a list above the playing one shifts it up by one; deleting one below it
+            // while the playing list is first keeps the playing song.
             DeleteList(Main, Array.IndexOf(Texts(lists), "C"));
             Assert.Equal("A", playingList());
+            Select(lists, Array.IndexOf(Texts(lists), "A"));
+            Ui.Run(() => Menu(Main, "mnuLMoveToTop").PerformClick());
             DeleteList(Main, Array.IndexOf(Texts(lists), "B"));
-            Assert.Equal("A", playingList());
+            Assert.Same(playing, playingSong());
             DeleteList(Main, Array.IndexOf(Texts(lists), "A"));
         }
 
@@ -328,7 +355,7 @@ namespace GMusicBox.Tests
                 config["CloseEvent"] = "0";
                 config.WriteAllSettings();
                 frmMain first = Ui.Run(() => { frmMain f = new frmMain(); f.Show(); return f; });
-                int saved = NewList(first, "Saved");
+                int saved = NewList(first, "Saved & Kept");
                 MusicBasicInfo[] chart = ShowChart(first, 2);
                 Ui.Run(() => { for (int i = 0; i < 2; i++) View(first, "lvwMusics").Items[i].Checked = true; });
                 Ui.Call(first, "AddToListFromMenu", new MenuItem { Tag = Ui.Run(() => View(first, "lvwLists").Items[saved]) }, EventArgs.Empty);
@@ -355,6 +382,9 @@ namespace GMusicBox.Tests
                 Ui.Run(() => Menu(first, "mnuExit").PerformClick());
                 Assert.True(Ui.Run(() => first.IsDisposed));
                 Assert.Equal(names.Length, Directory.GetFiles(Settings.SettingSavePath + "\\Config\\PlayLists", "list*.xml").Length);
+                // Each is well-formed, the "&" in a list name included.
+                foreach (string list in Directory.GetFiles(Settings.SettingSavePath + "\\Config\\PlayLists", "list*.xml"))
+                    new System.Xml.XmlDocument().Load(list);
 
                 // The next start reads them back in order; CloseEvent 2 exits without asking.
                 second = Ui.Run(() => { frmMain f = new frmMain(); f.Show(); return f; });

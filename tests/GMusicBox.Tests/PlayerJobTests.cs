@@ -124,6 +124,15 @@ namespace GMusicBox.Tests
             Ui.WaitFor(() => File.Exists(Settings.SettingSavePath + @"\Cache\Thumbnails\" + song.albumId + ".jpg"));
             Ui.WaitFor(() => Wmp.Ctlcontrols.currentPosition > 1);
             Assert.Equal(cache, Wmp.URL);
+
+            // With its cover and lyric cached but its file gone, the song downloads again.
+            TryListen("城市的灯");
+            Ui.WaitFor(() => Cached());
+            File.Delete(cache);
+            System.Windows.Forms.ListView musics = (System.Windows.Forms.ListView)Ui.Get(Main, "lvwMusics");
+            Ui.Run(() => { foreach (ListViewItem i in musics.Items) i.Selected = i.Text == song.name; });
+            Ui.Call(Main, "lvwMusics_DoubleClick", musics, EventArgs.Empty);
+            Ui.WaitFor(() => Ui.Get(Main, "playing") == song && Wmp.URL == cache && Wmp.playState == WMPPlayState.wmppsPlaying && File.Exists(cache), 30);
         }
 
         [Fact]
