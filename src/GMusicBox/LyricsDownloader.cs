@@ -61,9 +61,8 @@ namespace GMusicBox
                         s = s.Substring(0, s.Length - 4);
                         try
                         {
-                            WebClient c = new WebClient();
-                            c.DownloadFile(new Uri(mdi.lyricsUrl), s);
-                            c.Dispose();
+                            using (WebClient c = new WebClient())
+                                c.DownloadFile(new Uri(mdi.lyricsUrl), s);
                         }
                         catch
                         {

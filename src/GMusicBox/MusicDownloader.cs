@@ -55,14 +55,19 @@ namespace GMusicBox
         }
         public void Start(string from, string to, bool replace)
         {
-            // Any running transfer is stopped first; Stop resets TotalSize to 0, which forces the
-            // size to be fetched again below.
-            if (!DownloadCompleted)
-                Stop();
+            // Any running or finished transfer is stopped first; Stop resets TotalSize to 0, which
+            // forces the size to be fetched again below.
+            Stop();
             SaveTo = to;
             DownloadFrom = from;
             if (TotalSize == 0)
                 PerpareDownload();
+            // A failed size request has raised ConnectionFailed and left TotalSize 0; an unknown
+            // size (-1) gives no range to ask for or to check the file against, so it fails too.
+            if (TotalSize < 0)
+                OnConnectionFailed();
+            if (TotalSize == 0)
+                return;
             try
             {
                 if (Environment.OSVersion.Version.Major >= 6)
@@ -254,7 +259,9 @@ namespace GMusicBox
                     }
                     catch (Exception)
                     {
-                       settings.OnConnectionFailed();
+                        // A stream closed by OnStopDownload is a stop, not a failure.
+                        if (!outreceive)
+                            settings.OnConnectionFailed();
                     }
                 }
                 if (!outreceive)

@@ -22,8 +22,7 @@ namespace GMusicBox
             MusicBasicInfo[] infos = new MusicBasicInfo[int.Parse(Settings.ReadSetting(Settings.SettingSavePath + @"\Config\Configs\Config.xml", "SearchCount"))];
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            // The query text is joined in as-is, without URL encoding.
-            doc.Load("http://www.google.cn/music/search?q=" + text + "&output=xml" + "&num=" + infos.Length.ToString());
+            doc.Load("http://www.google.cn/music/search?q=" + Uri.EscapeDataString(text.ToString()) + "&output=xml" + "&num=" + infos.Length.ToString());
             XmlNodeReader nr = new XmlNodeReader(doc);
             bool isResultCount = false;
             int index = -1;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Security;
 
 namespace GMusicBox
 {
@@ -64,19 +65,19 @@ namespace GMusicBox
             str += r + "<song>\r\n";
             r += "\t";
             str += string.Format("{0}<id>{1}</id>\r\n", r, id);
-            str += string.Format("{0}<name>{1}</name>\r\n", r, name);
+            // The texts are escaped for XML; a missing (null) one is written empty.
+            str += string.Format("{0}<name>{1}</name>\r\n", r, SecurityElement.Escape(name));
             // Each '|' part becomes its own element, including the empty part after the trailing
             // separator, e.g. "a|b|" gives three artist elements.
             for (int i = 0; i < artist.Split('|').Length; i++)
-                str += string.Format("{0}<artist>{1}</artist>\r\n", r, artist.Split('|')[i]);
+                str += string.Format("{0}<artist>{1}</artist>\r\n", r, SecurityElement.Escape(artist.Split('|')[i]));
             for (int i = 0; i < artistId.Split('|').Length; i++)
                 str += string.Format("{0}<artistId>{1}</artistId>\r\n", r, artistId.Split('|')[i]);
-            // Only the album text has '&' escaped; album must not be null or this line throws.
-            str += string.Format("{0}<album>{1}</album>\r\n", r,album.Replace("&","&amp;"));
+            str += string.Format("{0}<album>{1}</album>\r\n", r, SecurityElement.Escape(album));
             str += string.Format("{0}<duration>{1}</duration>\r\n", r, duration);
             str += string.Format("{0}<canBeDownloaded>{1}</canBeDownloaded>\r\n", r, canBeDownloaded);
             str += string.Format("{0}<hasFullLyrics>{1}</hasFullLyrics>\r\n", r, hasFullLyrics);
-            str += string.Format("{0}<ringtoneUrl>{1}</ringtoneUrl>\r\n", r, ringtoneUrl);
+            str += string.Format("{0}<ringtoneUrl>{1}</ringtoneUrl>\r\n", r, SecurityElement.Escape(ringtoneUrl));
             str += string.Format("{0}<albumId>{1}</albumId>\r\n", r, albumId);
             str += string.Format("{0}<hasSimilarSongs>{1}</hasSimilarSongs>\r\n", r, hasSimilarSongs);
             str += string.Format("{0}<hasRecommendation>{1}</hasRecommendation>\r\n", r, hasRecommendation);
@@ -84,9 +85,6 @@ namespace GMusicBox
             str = str + r.Substring(0, r.Length - 1) + "</song>\r\n";
             return str;
         }
-        /// <summary>
-        /// ringtoneUrl is not copied, so the clone has it as null.
-        /// </summary>
         public MusicBasicInfo Clone()
         {
             MusicBasicInfo m = new MusicBasicInfo();
@@ -101,6 +99,7 @@ namespace GMusicBox
             m.hasSimilarSongs = hasSimilarSongs;
             m.id = id;
             m.name = name;
+            m.ringtoneUrl = ringtoneUrl;
             return m;
         }
         public override string ToString()
@@ -228,7 +227,7 @@ namespace GMusicBox
             str += r + "<download>\r\n";
             r += "\t";
             str += string.Format("{0}<id>{1}</id>\r\n", r, id);
-            str += string.Format("{0}<saveto>{1}</saveto>\r\n", r, saveto);
+            str += string.Format("{0}<saveto>{1}</saveto>\r\n", r, SecurityElement.Escape(saveto));
             str += string.Format("{0}<iscomplete>{1}</iscomplete>\r\n", r, iscomplete);
             // The date is written in the current culture's default format.
             str += string.Format("{0}<completeDate>{1}</completeDate>\r\n", r, completeDate.ToString());

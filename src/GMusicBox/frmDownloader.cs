@@ -485,22 +485,26 @@ namespace GMusicBox
                 if (ss == startedIndex.Length)
                     return;
                 startedIndex[ss] = w;
+                // The task is held in d: a delete or clear on the UI thread during the lookups
+                // below shifts dwr, and dwr[w] would then be another task.
+                Downloader d = dwr[w];
                 // A lyric task is recognised only by its .lrc save path and shares the song's ID,
                 // so its URL is the lyricsUrl from the XML lookup rather than the song's web
                 // lookup.
-                if (System.IO.Path.GetExtension(dwr[w].SavePath).ToLower() == ".lrc")
+                if (System.IO.Path.GetExtension(d.SavePath).ToLower() == ".lrc")
                 {
                     MusicBasicInfo mbi = new MusicBasicInfo();
-                    mbi.id = dwr[w].ID;
-                    dwr[w].Url = MusicInfoGetter.GetDownloadUrlFromXML(mbi).lyricsUrl;
+                    mbi.id = d.ID;
+                    // A failed lookup (null) leaves Url null, which makes the task invalid.
+                    d.Url = (MusicInfoGetter.GetDownloadUrlFromXML(mbi) ?? new MusicDownloadInfo()).lyricsUrl;
                 }
                 else
-                    dwr[w].Url = MusicInfoGetter.GetDownloadUrlFromWeb(dwr[w].ID);
+                    d.Url = MusicInfoGetter.GetDownloadUrlFromWeb(d.ID);
 
 
                 // This runs only after Url is set; CheckCanDownload starts the task once its
                 // BeginDownload flag is set.
-                dwr[w].PerpareDownload();
+                d.PerpareDownload();
             }
         }
 
@@ -864,9 +868,10 @@ namespace GMusicBox
 
         private void mnuRestartDownload_Click(object sender, EventArgs e)
         {
-            // Confirms before looking at the selection. Then it deletes each selected file and
-            // resets the sizes and the started, completed and paused flags on both the Downloader
-            // and its md, so the following RefreshTasks treats the task as waiting again.
+            // Confirms before looking at the selection. Then it stops each selected task that holds
+            // a slot and frees the slot, deletes its file and resets the sizes and the started,
+            // completed and paused flags on both the Downloader and its md, so the following
+            // RefreshTasks treats the task as waiting again.
             bool t = VTaskDialog.CanUseTankDialog() ? 
                 VTaskDialog.ShowTaskDialog("", "提示", "重新下载将会删除已下载的文件，您确定要重新下载吗？", VTaskDialog.TaskDialogButton.No | VTaskDialog.TaskDialogButton.Yes, VTaskDialog.TaskDialogIcon.Information)
                     == VTaskDialog.TaskDialogResult.Yes
@@ -881,6 +886,12 @@ namespace GMusicBox
 
             for (int j = 0; j < ds.Length; j++)
             {
+                for (int k = 0; k < startedIndex.Length; k++)
+                    if (startedIndex[k] == i[j])
+                    {
+                        ds[j].Stop();
+                        startedIndex[k] = -1;
+                    }
                 try
                 {
                     File.Delete(ds[j].SavePath);

@@ -93,9 +93,8 @@ namespace GMusicBox
          try
          {
 
-                // Reading e.Result rethrows any exception raised in Search; the empty catch then
-                // leaves the old rows and the "searching" label as they were. A null result does
-                // the same.
+                // Reading e.Result rethrows any exception raised in Search; the catch then hides
+                // the "searching" label over the old rows and says that the search failed.
                 mbi = ((MusicBasicInfo[])e.Result);
                 if (mbi != null)
                 {
@@ -116,7 +115,13 @@ namespace GMusicBox
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                this.label2.Visible = false;
+                if (VTaskDialog.CanUseTankDialog())
+                    VTaskDialog.ShowTaskDialog("搜索时出现错误，请检查网络连接后再试。", "提示", "搜索失败", VTaskDialog.TaskDialogButton.OK, VTaskDialog.TaskDialogIcon.Warning);
+                else MessageBox.Show("搜索时出现错误，请检查网络连接后再试。", "搜索失败", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
         }
 
         /// <summary>
@@ -244,9 +249,10 @@ namespace GMusicBox
                 // Until AddTask returns true, each song goes through the ref overload, which can
                 // change the three options. After that, the plain overload reuses them. Example:
                 // with three rows, if the first call returns true, rows two and three take the
-                // same options.
+                // same options. Songs not marked downloadable are skipped, as buttonX2_Click does.
                 for (int i = 0; i < this.listView1.SelectedItems.Count; i++)
-                    if (isOk) Program.AddTask(this.mbi[this.listView1.SelectedItems[i].Index], isCL, rr, path);
+                    if (!bool.TryParse(this.mbi[this.listView1.SelectedItems[i].Index].canBeDownloaded, out bool a) || !a) continue;
+                    else if (isOk) Program.AddTask(this.mbi[this.listView1.SelectedItems[i].Index], isCL, rr, path);
                     else isOk = Program.AddTask(this.mbi[this.listView1.SelectedItems[i].Index], ref isCL, ref rr, ref path);
             }
             else
@@ -334,7 +340,9 @@ namespace GMusicBox
                 else mnuDownload.Enabled = false;
 
                 ListViewItem.ListViewSubItem l = listView1.SelectedItems[0].GetSubItemAt(lcx, listView1.SelectedItems[0].Position.Y);
-                mnuSearchMusic.Visible = true;
+                // Right of the last column there is no cell, and so no "search again" entry.
+                mnuSearchMusic.Visible = l != null;
+                if (l == null) return;
                 mnuSearchMusic.Text = "搜索“" + l.Text + "”(&S)";
                 mnuSearchMusic.Tag = l.Text;
             }

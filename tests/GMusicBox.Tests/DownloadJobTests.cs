@@ -176,6 +176,93 @@ namespace GMusicBox.Tests
         }
 
         [Fact]
+        public void RestartingATaskThatIsDownloadingDownloadsItAgainWhole()
+        {
+            Ui.Call(Manager, "btnClearDone_Click", Manager, null);
+            string dir = NewFolder();
+            MusicBasicInfo[] songs = { Song("Rock Bottom"), Song("Street Lines") };
+            // Paused at once, both hold their slots with their transfers open.
+            Ui.Run(() =>
+            {
+                foreach (MusicBasicInfo s in songs)
+                    Main.AddTask(s, false, "${name}", dir);
+                foreach (Downloader d in Tasks(Manager, dir))
+                    d.Pause();
+            });
+            Downloader[] t = Tasks(Manager, dir);
+            Ui.WaitFor(() => t[0].md.StartedDownload && t[1].md.StartedDownload);
+            HighlightOnly(t[0]);
+            Ui.Post(() => Ui.Call(Manager, "mnuRestartDownload_Click", Manager, null));
+            Form box = Ui.Open("MessageBoxForm");
+            Ui.Run(() => box.DialogResult = DialogResult.Yes);
+            Ui.WaitFor(() => t[0].DownloadCompleted, 30);
+            Assert.True(File.Exists(t[0].SavePath));
+            Assert.Equal(new System.Net.WebClient().DownloadData("http://www.google.cn/music/files/" + songs[0].id + ".mp3").Length, new FileInfo(t[0].SavePath).Length);
+            t[1].Pause();
+            WaitDone(Manager, dir, 2);
+            Ui.Run(() => Manager.Hide());
+        }
+
+        /// <summary>
+        /// Holds the download page of one song until Open is set.
+        /// </summary>
+        class Gate : System.Net.IWebRequestCreate
+        {
+            public System.Threading.ManualResetEvent Entered = new System.Threading.ManualResetEvent(false), Open = new System.Threading.ManualResetEvent(false);
+
+            public System.Net.WebRequest Create(Uri uri)
+            {
+                Entered.Set();
+                Open.WaitOne();
+                return System.Net.WebRequest.CreateDefault(uri);
+            }
+        }
+
+        [Fact]
+        public void DeletingATaskWhileALaterOneIsLookedUpLeavesTheOthersToDownload()
+        {
+            Ui.Call(Manager, "btnClearDone_Click", Manager, null);
+            string dir = NewFolder();
+            MusicBasicInfo[] songs = { Song("Rock Bottom"), Song("Slow River"), Song("Lluvia") };
+            Gate gate = new Gate();
+            System.Net.WebRequest.RegisterPrefix("http://www.google.cn/music/top100/musicdownload?id=" + songs[1].id, gate);
+            try
+            {
+                Ui.Run(() => { foreach (MusicBasicInfo s in songs) Main.AddTask(s, false, "${name}", dir); });
+                Assert.True(gate.Entered.WaitOne(20000));
+                HighlightOnly(Tasks(Manager, dir)[0]);
+                Ui.Post(() => Ui.Call(Manager, "mnuDelete_Click", Manager, null));
+                frmQuestionDelete ask = Ui.Open<frmQuestionDelete>();
+                Ui.Run(() => ask.DialogResult = DialogResult.OK);
+                Ui.WaitFor(() => Tasks(Manager, dir).Length == 2);
+            }
+            finally
+            {
+                gate.Open.Set();
+            }
+            WaitDone(Manager, dir, 2);
+            Ui.Run(() => Manager.Hide());
+        }
+
+        [Fact]
+        public void ASongTheServiceNoLongerHasLeavesTheQueueToTheNextSong()
+        {
+            Ui.Call(Manager, "btnClearDone_Click", Manager, null);
+            string dir = NewFolder();
+            MusicBasicInfo gone = Song("Sakura Road"), next = Song("草原之歌");
+            gone.id = "S9999";
+            Ui.Run(() =>
+            {
+                Main.AddTask(gone, true, "${name}", dir);
+                Main.AddTask(next, false, "${name}", dir);
+            });
+            Downloader[] t = Tasks(Manager, dir);
+            Ui.WaitFor(() => t[2].DownloadCompleted, 30);
+            Assert.Equal(new[] { "无效", "无效" }, new[] { t[0].Status, t[1].Status });
+            Ui.Run(() => Manager.Hide());
+        }
+
+        [Fact]
         public void DownloadedSongsGoToAPlaylistAndTheTasksComeBackAtTheNextStart()
         {
             Ui.Call(Manager, "btnClearDone_Click", Manager, null);

@@ -61,5 +61,17 @@ namespace GMusicBox.Tests
             Assert.Equal("S1", back.id);
             Assert.Equal("30", back.duration);
         }
+
+        [Fact]
+        public void ToXmlEscapesTheTextsAndWritesASongWithoutAlbum()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(new MusicBasicInfo { name = "<Live> & Loud", artist = "A & B|" }.ToXML(0));
+            Assert.Equal("<Live> & Loud", doc.SelectSingleNode("//name").InnerText);
+            Assert.Equal("A & B", doc.SelectSingleNode("//artist").InnerText);
+            Assert.Equal("", doc.SelectSingleNode("//album").InnerText);
+            doc.LoadXml(new MusicDownloadTask { saveto = @"C:\Rock & Roll\a.mp3" }.ToXML(0));
+            Assert.Equal(@"C:\Rock & Roll\a.mp3", doc.SelectSingleNode("//saveto").InnerText);
+        }
     }
 }

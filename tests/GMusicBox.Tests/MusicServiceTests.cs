@@ -40,6 +40,8 @@ namespace GMusicBox.Tests
             r = MusicInfoGetter.Search("灯");
             Assert.Equal(new[] { "城市的灯", "旧时光" }, r.Where(m => m != null).Select(m => m.name));
             Assert.Equal("灯 & 影", r[1].album);
+            // The text goes whole, so the words after "&" count too.
+            Assert.Equal(new[] { "S1005" }, MusicInfoGetter.Search("灯 & 城市").Where(m => m != null).Select(m => m.id));
 
             Assert.All(MusicInfoGetter.Search("nosuchsong"), m => Assert.Null(m));
         }
@@ -143,19 +145,34 @@ namespace GMusicBox.Tests
         }
 
         [Fact]
-        public void MusicDownloaderReportsConnectionFailedForAnAddressThatFails()
+        public void MusicDownloaderUsedAgainForAnotherSongGetsThatSongWhole()
         {
             MusicDownloader md = new MusicDownloader();
+            AutoResetEvent done = new AutoResetEvent(false);
+            md.DownloadComplete += delegate { done.Set(); };
+            md.Start("http://www.google.cn/music/files/S1010.mp3", TempFile(), false);
+            Assert.True(done.WaitOne(30000));
+            string file = TempFile();
+            md.Start("http://www.google.cn/music/files/S1009.mp3", file, false);
+            Assert.True(done.WaitOne(30000));
+            Assert.Equal(new WebClient().DownloadData("http://www.google.cn/music/files/S1009.mp3"), File.ReadAllBytes(file));
+        }
+
+        [Fact]
+        public void MusicDownloaderReportsConnectionFailedForAnAddressThatFails()
+        {
+            // A part of the file is on disk: it is not taken for the whole file.
+            string file = TempFile();
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllBytes(file, new byte[1000]);
+            MusicDownloader md = new MusicDownloader();
             int failed = 0;
-            ManualResetEvent workerFailed = new ManualResetEvent(false);
-            md.ConnectionFailed += delegate
-            {
-                if (Interlocked.Increment(ref failed) == 2)
-                    workerFailed.Set();
-            };
-            md.Start("http://www.google.cn/music/files/S9999.mp3", TempFile(), false);
-            // Once for the size, then once more from the worker after its retries.
-            Assert.True(workerFailed.WaitOne(60000));
+            bool completed = false;
+            md.ConnectionFailed += delegate { failed++; };
+            md.DownloadComplete += delegate { completed = true; };
+            md.Start("http://www.google.cn/music/files/S9999.mp3", file, false);
+            Assert.Equal(1, failed);
+            Assert.False(completed);
             Assert.False(md.StartedDownload);
             Assert.False(md.DownloadCompleted);
         }

@@ -112,6 +112,41 @@ namespace GMusicBox.Tests
         }
 
         [Fact]
+        public void SearchDialogOffersNoCellSearchRightOfTheColumnsAndSaysWhenASearchFails()
+        {
+            Ui.Run(() => Main.txtSearch.Text = "Harbor");
+            Ui.Post(() => Ui.Call(Main, "btnSearch_Click", Main, null));
+            frmSearch search = Ui.Open<frmSearch>();
+            System.Windows.Forms.ListView results = (System.Windows.Forms.ListView)Ui.Get(search, "listView1");
+            MenuItem again = (MenuItem)Ui.Get(search, "mnuSearchMusic");
+            System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+            try
+            {
+                Ui.WaitFor(() => results.Items.Count == 2);
+                Ui.Run(() => results.Items[0].Selected = true);
+                Ui.Call(search, "listView1_MouseDown", results, new MouseEventArgs(MouseButtons.Right, 1, Ui.Run(() => results.ClientSize.Width) - 5, 5, 0));
+                Ui.Call(search, "contextMenu1_Popup", search, null);
+                Assert.False(Ui.Run(() => again.Visible));
+
+                // With the service out of reach the search says so, and the waiting label goes.
+                System.Net.Sockets.TcpListener l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                l.Start();
+                System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + ((System.Net.IPEndPoint)l.LocalEndpoint).Port);
+                l.Stop();
+                Ui.Post(() => Ui.Call(search, "button1_Click", search, null));
+                Form box = Ui.Open("MessageBoxForm");
+                Assert.Equal("搜索失败", Ui.Run(() => box.Text));
+                Ui.Run(() => box.DialogResult = DialogResult.OK);
+                Assert.False(Ui.Run(() => ((Label)Ui.Get(search, "label2")).Visible));
+            }
+            finally
+            {
+                System.Net.WebRequest.DefaultWebProxy = proxy;
+                Ui.Run(() => search.DialogResult = DialogResult.Cancel);
+            }
+        }
+
+        [Fact]
         public void PlayingASongCachesItAndLoadsLyricThumbnailAndTip()
         {
             MusicBasicInfo song = TryListen("Blue Harbor");
