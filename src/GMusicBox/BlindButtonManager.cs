@@ -43,7 +43,8 @@ namespace GMusicBox
         }
         public ButtonX AddButton(string name, Point location)
         {
-            return AddButton(name,location,null,null,null);
+            // With no images the button starts empty; setting its NormalImage later sizes it.
+            return AddButton(name, new Rectangle(location, Size.Empty));
         }
         public ButtonX AddButton(string name, Point location, System.Drawing.Image normal, System.Drawing.Image enter, System.Drawing.Image down)
         {
@@ -88,11 +89,12 @@ namespace GMusicBox
             Graphics g = Graphics.FromImage(b);
             for (int i = 0; i < buttons.Count; i++)
             {
-                // The current Image wins over NormalImage. Buttons are drawn in the order they
-                // were added, so later ones paint over earlier ones where they overlap.
+                // The current Image wins over NormalImage, and a button with neither is skipped.
+                // Buttons are drawn in the order they were added, so later ones paint over earlier
+                // ones where they overlap.
                 if (buttons[i].Image != null)
                     g.DrawImage(buttons[i].Image, new Rectangle(buttons[i].Location, buttons[i].Size));
-                else g.DrawImage(buttons[i].NormalImage, new Rectangle(buttons[i].Location, buttons[i].Size));
+                else if (buttons[i].NormalImage != null) g.DrawImage(buttons[i].NormalImage, new Rectangle(buttons[i].Location, buttons[i].Size));
             }
             g.Dispose();
             return b;
@@ -108,7 +110,7 @@ namespace GMusicBox
             {
                 if (buttons[i].Image != null)
                     g.DrawImage(buttons[i].Image, new Rectangle(buttons[i].Location, buttons[i].Size));
-                else g.DrawImage(buttons[i].NormalImage, new Rectangle(buttons[i].Location, buttons[i].Size));
+                else if (buttons[i].NormalImage != null) g.DrawImage(buttons[i].NormalImage, new Rectangle(buttons[i].Location, buttons[i].Size));
             }
             g.Dispose();
         }

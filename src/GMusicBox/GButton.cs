@@ -140,6 +140,11 @@ protected PictureButtonRegion region = new PictureButtonRegion();
             // are copied again and stored through the private setters, which also invalidate.
             for (int i = 0; i < 5; i++)
             {
+                // The previous pass's graphics and working bitmap are released, except frame 0's
+                // bitmap, which normal keeps.
+                graphics.Dispose();
+                if (i != 1)
+                    normalbitmap.Dispose();
                 normalbitmap = new Bitmap(Dir == Direction.Horizontal ? bitmap.Width / itemcount : bitmap.Width, Dir == Direction.Vertical ? bitmap.Height / itemcount : bitmap.Height);
                 graphics = Graphics.FromImage(normalbitmap);
                 graphics.DrawImage(bitmap, new Rectangle(0, 0, normalbitmap.Width, normalbitmap.Height),
@@ -257,29 +262,29 @@ protected PictureButtonRegion region = new PictureButtonRegion();
         {
             base.OnPaint(pe);
             // BackColor is filled first so transparent pixels of the frame show it.
-            pe.Graphics.FillRectangle(new SolidBrush(this.BackColor), this.Bounds);
+            using (SolidBrush back = new SolidBrush(this.BackColor)) pe.Graphics.FillRectangle(back, this.Bounds);
             Graphics graphics = pe.Graphics;
             // Disabled overrides everything; otherwise the order is pressed, hover, focused, then
-            // normal.
+            // normal. Each state getter makes a new bitmap, disposed once it is drawn.
             if (Enabled)
             {
                 if (downing)
-                    graphics.DrawImage(DowningImage, 0, 0);
+                    using (Bitmap state = DowningImage) graphics.DrawImage(state, 0, 0);
                 else if (moving)
-                    graphics.DrawImage(EnterImage, 0, 0);
-                else if (FocusedImage != null && Focused)
-                    graphics.DrawImage(FocusedImage, 0, 0);
+                    using (Bitmap state = EnterImage) graphics.DrawImage(state, 0, 0);
+                else if (foc != null && Focused)
+                    using (Bitmap state = FocusedImage) graphics.DrawImage(state, 0, 0);
                 else
-                    graphics.DrawImage(NormalImage, 0, 0);
+                    using (Bitmap state = NormalImage) graphics.DrawImage(state, 0, 0);
             }
             else
-                graphics.DrawImage(DisabledImage, 0, 0);
+                using (Bitmap state = DisabledImage) graphics.DrawImage(state, 0, 0);
             // The icon is centred at its own size, e.g. 16×16 on 80×30 lands at (32,7).
             if (fore != null)
                 graphics.DrawImage(fore, new Rectangle((Width / 2 - fore.Width / 2), Height / 2 - fore.Height / 2, fore.Width, fore.Height));
             // The caption is centred from its measured size, then shifted by TextOffset.
             Size sz = TextRenderer.MeasureText(this.Text, this.Font);
-            pe.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), new PointF(Width / 2 - sz.Width / 2 + TextOffset.X, Height / 2 - sz.Height / 2 + TextOffset.Y));
+            using (SolidBrush text = new SolidBrush(this.ForeColor)) pe.Graphics.DrawString(this.Text, this.Font, text, new PointF(Width / 2 - sz.Width / 2 + TextOffset.X, Height / 2 - sz.Height / 2 + TextOffset.Y));
             // The arrow sits 12 pixels from the right edge, centred vertically and one pixel
             // lower.
             if (ShowArrow)

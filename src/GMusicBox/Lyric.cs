@@ -46,8 +46,9 @@ namespace GMusicBox
             Texts.Add("");
             for (int i = 0; i < mc.Count; i++)
             {
-                // Takes the 8 characters after '[', which assumes the "mm:ss.xx" width.
-                Times.Add(GetNumberTime(mc[i].Value.Substring(1, 8)));
+                // Takes up to 8 characters after '[': "mm:ss.xx", or the whole of a shorter tag
+                // such as "mm:ss".
+                Times.Add(GetNumberTime(mc[i].Value.Substring(1, Math.Min(8, mc[i].Length - 2))));
                 // Adjacent tags with no text between them share the text that follows the last of
                 // them, so "[00:10.00][00:40.00]Hi" gives both times the text "Hi".
                 if (i != 0 && mc[i - 1].Index + mc[i - 1].Length != mc[i].Index)
@@ -98,10 +99,10 @@ namespace GMusicBox
                 int second;
                 if (!int.TryParse(num[1], out second))
                     return 0;
-                int msecond;
-                if (!int.TryParse(num[2], out msecond))
+                int msecond = 0;
+                if (num.Length > 2 && !int.TryParse(num[2], out msecond))
                     return 0;
-                // Example: "03:25.40" gives 3*60 + 25 + 40/100.0 = 205.4 seconds.
+                // Example: "03:25.40" gives 3*60 + 25 + 40/100.0 = 205.4 seconds, "03:25" 205.
                 minute *= 60;
                 second = minute + int.Parse(num[1]);
                 return second + msecond / 100.0;

@@ -458,6 +458,7 @@ namespace GMusicBox
                 else
                     g.DrawString(lyric.Texts[p], fdl.Font, new SolidBrush(FromStringToColor(skin["DHTextColor"])), pp);
             }
+            g.Dispose();
             // The opacity percentage becomes the alpha of the whole layered bitmap. For example,
             // "80%" gives 204.
             fdl.SetBitmap(b, (byte)(FromStringToPercentage(skin["DOpacity"]) * 255));
@@ -514,6 +515,7 @@ namespace GMusicBox
                 DrawOverlayString(g, text, fdl.Font,
                     new SolidBrush(FromStringToColor(skin["DHTextColor"])), new SolidBrush(FromStringToColor(skin["DTextColor"])),
                     pp, (int)(sz.Width * overlayPercent), Convert.ToBoolean(skin["DShadow"]));
+            g.Dispose();
 
             fdl.SetBitmap(b, (byte)(FromStringToPercentage(skin["DOpacity"]) * 255));
         }
@@ -574,12 +576,14 @@ namespace GMusicBox
             if (Shadow)
                 g2.DrawString(s, font, new SolidBrush(Color.FromArgb(128, 0, 0, 0)), new PointF(1, 1));
             g2.DrawString(s, font, foreBrush, new PointF(0, 0));
+            g2.Dispose();
 
             // SourceCopy replaces the pixels under the overlay, alpha included, instead of
             // blending the highlighted text over the base text. SourceOver is restored so later
             // drawing blends normally.
             g.CompositingMode = CompositingMode.SourceCopy;
             g.DrawImage(b, new RectangleF(loc.X, loc.Y, overlaySize, font.Height), new RectangleF(0, 0, overlaySize, font.Height), GraphicsUnit.Pixel);
+            b.Dispose();
             g.CompositingMode = CompositingMode.SourceOver;
         }
         public double GetTimeFromLocation(int Y)

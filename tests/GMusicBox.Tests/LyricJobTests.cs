@@ -319,6 +319,21 @@ namespace GMusicBox.Tests
         }
 
         [Fact]
+        public void MiniButtonsWithoutImagesAreAddedAndLeftOutOfTheDrawing()
+        {
+            Ui.Run(delegate
+            {
+                Form f = new Form();
+                BlindButtonManager bbm = new BlindButtonManager(f);
+                Assert.Equal(new System.Drawing.Point(3, 4), bbm.AddButton("a", new System.Drawing.Point(3, 4)).Location);
+                bbm.AddButton("b", new System.Drawing.Rectangle(10, 10, 16, 16));
+                bbm.DrawAllButtons().Dispose();
+                bbm.DrawAllButtons(new System.Drawing.Bitmap(20, 20));
+                f.Dispose();
+            });
+        }
+
+        [Fact]
         public void TrayMenuControlsPlayVolumeModeAndOpensOptionsAndAbout()
         {
             PlayerJobTests.TryListen("Lluvia");

@@ -25,6 +25,14 @@ namespace GMusicBox.Tests
         }
 
         [Fact]
+        public void TagsWithoutHundredthsGiveTheirWholeSeconds()
+        {
+            Lyric l = Parse("[00:05]One\r\n[00:07.250]Mid\r\n[01:02]Two\r\n");
+            Assert.Equal(new double[] { 0, 5, 7.25, 62, 6039 }, l.Times);
+            Assert.Equal(new[] { "", "One", "Mid", "Two", "" }, l.Texts);
+        }
+
+        [Fact]
         public void TextWithoutTagsGivesOnlyTheBlankStartAndTheEndMarker()
         {
             Lyric l = Parse("just words\r\nno tags");
