@@ -102,11 +102,12 @@ namespace GMusicBox
                     {
                         ConfigCannotRead(ex);
                         Application.Exit();
+                        f.errorclose = true;
                     }
                     // The introduction is shown only on a run where some config file was missing,
                     // and it runs before the main form's own message loop.
-                    if (isnoconfig) Application.Run(new frmIntroduction());
-                    Application.Run(f);
+                    if (isnoconfig && !f.errorclose) Application.Run(new frmIntroduction());
+                    if (!f.errorclose) Application.Run(f);
                     Application.Exit();
                 }
                 // The writer is closed before the marker file is deleted. While the stream is open
@@ -139,7 +140,7 @@ namespace GMusicBox
         {
             try
             {
-                File.Create(filename);
+                File.Create(filename).Close();
                 FileInfo info = new FileInfo(filename);
                 info.Attributes = FileAttributes.Hidden | FileAttributes.System;
             }
@@ -306,7 +307,8 @@ namespace GMusicBox
             lrcshow.WriteIfNotExist("LastDesktopLyricWidth", (Screen.PrimaryScreen.Bounds.Width / 2).ToString());
             // The default top edge leaves room for one line of the 25pt bold lyric font above the
             // bottom of the working area.
-            lrcshow.WriteIfNotExist("LastDesktopLyricLocation", (Screen.PrimaryScreen.Bounds.Width / 4) + "," + (Screen.PrimaryScreen.WorkingArea.Height - (new Font("幼圆", 25, FontStyle.Bold)).Height).ToString());
+            using (Font font = new Font("幼圆", 25, FontStyle.Bold))
+                lrcshow.WriteIfNotExist("LastDesktopLyricLocation", (Screen.PrimaryScreen.Bounds.Width / 4) + "," + (Screen.PrimaryScreen.WorkingArea.Height - font.Height).ToString());
             lrcshow.WriteAllSettings();
             if (!File.Exists(Settings.SettingSavePath + @"\Config\Downloads.xml"))
             {

@@ -1712,9 +1712,10 @@ namespace GMusicBox {
 				if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\GMusicBox\true"))
 					File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\GMusicBox\true");
 			}
-			// Any exception in this file-moving block is swallowed by the empty catch, so the
-			// settings below are still updated and written.
-			try {
+			// The files are moved only when the location changed. Any exception in this
+			// file-moving block is swallowed by the empty catch, so the settings below are still
+			// updated and written.
+			if (downloads != Settings.SettingSavePath + @"\Config\Downloads.xml") try {
 				Directory.CreateDirectory(Settings.SettingSavePath + @"\Config\Configs");
 				Directory.CreateDirectory(Settings.SettingSavePath + @"\Config\PlayLists");
 				if (File.Exists(Settings.SettingSavePath + @"\Config\Downloads.xml"))

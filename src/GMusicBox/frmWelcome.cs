@@ -33,9 +33,12 @@ namespace GMusicBox
             // In developer mode a notice is drawn onto the splash bitmap before the fade.
             if (devmode)
             {
-                Graphics g = Graphics.FromImage(bg);
-                g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
-                g.DrawString("GMusicBox 开发模式（3.0.2.0）", new Font("微软雅黑", 12), Brushes.Black, new PointF(30, 160));
+                using (Graphics g = Graphics.FromImage(bg))
+                using (Font font = new Font("微软雅黑", 12))
+                {
+                    g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
+                    g.DrawString("GMusicBox 开发模式（3.0.2.0）", font, Brushes.Black, new PointF(30, 160));
+                }
             }
             // Alpha rises in 0.1 steps of 255, 25 ms each, blocking the UI thread; Refresh
             // repaints between steps.

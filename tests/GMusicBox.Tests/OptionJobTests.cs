@@ -104,6 +104,8 @@ namespace GMusicBox.Tests
         {
             using (new SavedConfig())
             {
+                string downloads = Settings.SettingSavePath + @"\Config\Downloads.xml", kept = File.ReadAllText(downloads);
+                File.WriteAllText(downloads, "<Downloads />");
                 frmConfig cfg = OpenConfig();
                 ListView keys = Control<ListView>(cfg, "listView1");
                 // A hotkey change with no row selected is refused with a warning.
@@ -150,6 +152,9 @@ namespace GMusicBox.Tests
                 Assert.Equal("70%", l["DOpacity"]);
                 Assert.Equal("False", l["DShadow"]);
                 Assert.Equal("a180", l["DLinearMode"]);
+                // The downloads list stays where it is, since the location did not change.
+                Assert.Equal("<Downloads />", File.ReadAllText(downloads));
+                File.WriteAllText(downloads, kept);
                 // The main window took the new settings at once.
                 Assert.True((bool)Ui.Get(Main, "subtitle"));
 
