@@ -496,7 +496,7 @@ namespace GMusicBox
                     MusicBasicInfo mbi = new MusicBasicInfo();
                     mbi.id = d.ID;
                     // A failed lookup (null) leaves Url null, which makes the task invalid.
-                    d.Url = (MusicInfoGetter.GetDownloadUrlFromXML(mbi) ?? new MusicDownloadInfo()).lyricsUrl;
+                    d.Url = MusicInfoGetter.GetDownloadUrlFromXML(mbi)?.lyricsUrl;
                 }
                 else
                     d.Url = MusicInfoGetter.GetDownloadUrlFromWeb(d.ID);

@@ -226,7 +226,8 @@ namespace GMusicBox
 			bool b = false;
 			// Name rules use ${artist}, ${name} and ${album}. Multiple artists are stored
 			// separated by "|", which becomes spaces in file names.
-			frmHowToDownload form2 = new frmHowToDownload(mbinfo.id, defaultPath == "" ? Settings.SettingSavePath + "\\Downloads\\" : defaultPath, namerules.Replace("${artist}", mbinfo.artist.Replace("|", " ").Trim()).Replace("${name}", mbinfo.name).Replace("${album}",mbinfo.album) + ".mp3");
+			string artist = mbinfo.artist.Replace("|", " ").Trim();
+			frmHowToDownload form2 = new frmHowToDownload(mbinfo.id, defaultPath == "" ? Settings.SettingSavePath + "\\Downloads\\" : defaultPath, namerules.Replace("${artist}", artist).Replace("${name}", mbinfo.name).Replace("${album}",mbinfo.album) + ".mp3");
 			if (form2.ShowDialog() == DialogResult.OK)
 			{
 				if (!form2.textBox2.Text.EndsWith(@"\"))
@@ -243,7 +244,6 @@ namespace GMusicBox
 				// This reverses the substitution so the typed file name is saved as a reusable
 				// template. Name is replaced before artist, then album, so overlapping text goes
 				// to the first matching placeholder; an empty value has nothing to replace.
-				string artist = mbinfo.artist.Replace("|", " ").Trim();
 				namerules = form2.textBox3.Text;
 				if (!string.IsNullOrEmpty(mbinfo.name)) namerules = namerules.Replace(mbinfo.name, "${name}");
 				if (artist != "") namerules = namerules.Replace(artist, "${artist}");
