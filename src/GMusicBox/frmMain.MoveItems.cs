@@ -1,3 +1,7 @@
+/*
+ * frmMain: the desktop-lyric and settings menu items, deleting and moving songs and playlists,
+ * dragging the lyric, the tray icon, the hotkeys and the saved album thumbnail.
+ */
 using AxWMPLib;
 using System;
 using System.ComponentModel;

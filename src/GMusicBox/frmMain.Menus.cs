@@ -1,3 +1,7 @@
+/*
+ * frmMain: the options, download, lyric and ringtone buttons, the timers, the menus' popups and
+ * the playlist, volume and skin menu items.
+ */
 using System;
 using System.IO;
 using System.Xml;

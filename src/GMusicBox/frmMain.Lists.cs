@@ -1,3 +1,7 @@
+/*
+ * frmMain: seeking, searching, the playlist, chart and topic views, the list menu of the mini
+ * window, the sliding panels, and adding and deleting the checked songs.
+ */
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

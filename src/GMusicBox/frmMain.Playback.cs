@@ -1,3 +1,7 @@
+/*
+ * frmMain: loading and closing the window, the player's state changes, the painted bars, the
+ * workers that load a song and trim the cache, and the play, volume and play-mode buttons.
+ */
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,8 @@
+/*
+ * frmMain: the constructor, which reads the settings and lists, and the helpers the handlers share:
+ * queuing downloads, the current and selected lists, starting a song, the playing markers and the
+ * message box.
+ */
 using System;
 using System.IO;
 using System.Windows.Forms;
