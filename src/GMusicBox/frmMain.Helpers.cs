@@ -30,14 +30,14 @@ namespace GMusicBox
 				// is 1.25, so 9 / 1.25 = 7.2 pt, which keeps text at its designed pixel size. If
 				// the key is missing, this throws and the designer fonts stay.
 				float dpi = (int)strKey.GetValue("LogPixels") / 96.0f;
-				this.Font = new Font("宋体", (float)(9.0f / dpi));
+				this.Font = new Font("宋体", 9.0f / dpi);
 				lblListName.Font = new Font("宋体", this.Font.Size,lblListName.Font.Style);
-				lblMusicName.Font = new Font("Microsoft Sans Serif", (float)(10.5f / dpi), lblMusicName.Font.Style);
+				lblMusicName.Font = new Font("Microsoft Sans Serif", 10.5f / dpi, lblMusicName.Font.Style);
 				label1.Font = new Font("Verdana", this.Font.Size, label1.Font.Style);
 				label2.Font = new Font("Verdana", this.Font.Size, label2.Font.Style);
 				label3.Font = new Font("宋体", this.Font.Size, label3.Font.Style);
 				label4.Font = new Font("宋体", this.Font.Size, label4.Font.Style);
-				lnkMusicArtist.Font = new Font("Microsoft Sans Serif", (float)(10.5f / dpi),lblMusicName.Font.Style);
+				lnkMusicArtist.Font = new Font("Microsoft Sans Serif", 10.5f / dpi,lblMusicName.Font.Style);
 				lvwLists.Font = new Font(lblMusicName.Font.FontFamily.Name, this.Font.Size);
 				lvwMusics.Font = new Font(lblMusicName.Font.FontFamily.Name, this.Font.Size);
 				lvwSongList.Font = new Font(lblMusicName.Font.FontFamily.Name, this.Font.Size);

@@ -28,11 +28,11 @@ namespace GMusicBox
                     // If the loaded media is shorter than the song's listed duration, the player
                     // holds only a partial file. Assigning the URL again makes it reopen the file
                     // and pick up the data downloaded since.
-                    if (wmp.currentMedia.duration < double.Parse(((MusicBasicInfo)playing).duration))
+                    if (wmp.currentMedia.duration < double.Parse(playing.duration))
                         wmp.URL = wmp.URL;
                     // Maps the click to seconds over the usable width (Width - 2). For example,
                     // 240s on a 302px bar clicked at x=150 seeks to 240 / 300 * 150 = 120s.
-                    wmp.Ctlcontrols.currentPosition = double.Parse(((MusicBasicInfo)playing).duration) / (panProgress.Width - 2) * e.X;
+                    wmp.Ctlcontrols.currentPosition = double.Parse(playing.duration) / (panProgress.Width - 2) * e.X;
                     panProgress.Invalidate();
                 }
             }
@@ -400,8 +400,8 @@ namespace GMusicBox
                 cm.MenuItems[0].MenuItems.Add(mbi[i].Name);
                 for (int j = 0; j < mbi[i].MusicBasicInfos.Count; j++)
                 {
-                    MenuItem ms = new MenuItem((mbi[i].MusicBasicInfos[j] as MusicBasicInfo).artist.Replace("|", " ").Trim()
-                        + " - " + (mbi[i].MusicBasicInfos[j] as MusicBasicInfo).name);
+                    MenuItem ms = new MenuItem(mbi[i].MusicBasicInfos[j].artist.Replace("|", " ").Trim()
+                        + " - " + mbi[i].MusicBasicInfos[j].name);
                     // The menu item stores the list index in Name, the song index in Tag and the
                     // source type in MergeOrder; m_Click reads all three back.
                     ms.Name = i.ToString();
@@ -421,8 +421,8 @@ namespace GMusicBox
                 cm.MenuItems[1].MenuItems.Add(chart[i].Name);
                 for (int j = 0; j < chart[i].MusicBasicInfos.Count; j++)
                 {
-                    MenuItem ms = new MenuItem((chart[i].MusicBasicInfos[j] as MusicBasicInfo).artist.Replace("|", " ").Trim()
-                        + " - " + (chart[i].MusicBasicInfos[j] as MusicBasicInfo).name);
+                    MenuItem ms = new MenuItem(chart[i].MusicBasicInfos[j].artist.Replace("|", " ").Trim()
+                        + " - " + chart[i].MusicBasicInfos[j].name);
                     ms.Name = i.ToString();
                     ms.Tag = j;
                     // MergeOrder 1 marks chart songs.
@@ -452,8 +452,8 @@ namespace GMusicBox
                     }
                     else
                     {
-                        MenuItem ms = new MenuItem((mti[i].Musics[j] as MusicBasicInfo).artist.Replace("|", " ").Trim()
-                        + " - " + (mti[i].Musics[j] as MusicBasicInfo).name);
+                        MenuItem ms = new MenuItem(mti[i].Musics[j].artist.Replace("|", " ").Trim()
+                        + " - " + mti[i].Musics[j].name);
                         ms.Name = i.ToString();
                         ms.Tag = j;
                         // MergeOrder 2 marks topic songs.
