@@ -349,12 +349,11 @@ namespace GMusicBox
 			lvwMusics.BeginUpdate();
 
 			int selLastIndex = lvwMusics.SelectedItems[lvwMusics.SelectedItems.Count - 1].Index;
-			int selLastIndex2 = lvwMusics.SelectedItems[lvwMusics.SelectedItems.Count - 1].Index;
 
 			if (nowplaying)
 			{
 				// Example: 10 items with the last selected at 7 adds 2 to playingi.
-				playingi += lvwMusics.Items.Count - selLastIndex2 - 1;
+				playingi += lvwMusics.Items.Count - selLastIndex - 1;
 			}
 
 			if (selLastIndex < lvwMusics.Items.Count - 1)
@@ -363,16 +362,16 @@ namespace GMusicBox
 				{
 					ListViewItem lvi = lvwMusics.SelectedItems[i];
 					int lvindex = lvwMusics.SelectedItems[i].Index;
-					if (!nowplaying && playingtype == 0 && playingl == selindex && lvindex < playingi && playingi <= lvindex + lvwMusics.Items.Count - selLastIndex2 - 1)
+					if (!nowplaying && playingtype == 0 && playingl == selindex && lvindex < playingi && playingi <= lvindex + lvwMusics.Items.Count - selLastIndex - 1)
 						playingi--;
 					lvwMusics.Items.RemoveAt(lvindex);
 					// The view insert runs after the removal, so Items.Count is one less at this
 					// point. The data insert below subtracts 1 to match the pre-removal count.
-					lvwMusics.Items.Insert(lvindex + (lvwMusics.Items.Count - selLastIndex2), lvi);
+					lvwMusics.Items.Insert(lvindex + (lvwMusics.Items.Count - selLastIndex), lvi);
 
 					MusicBasicInfo mbig = mbi[selindex].MusicBasicInfos[lvindex];
 					mbi[selindex].MusicBasicInfos.RemoveAt(lvindex);
-					mbi[selindex].MusicBasicInfos.Insert(lvindex + (lvwMusics.Items.Count - selLastIndex2) - 1, mbig);
+					mbi[selindex].MusicBasicInfos.Insert(lvindex + (lvwMusics.Items.Count - selLastIndex) - 1, mbig);
 				}
 			}
 
@@ -549,7 +548,6 @@ namespace GMusicBox
 			lvwLists.BeginUpdate();
 
 			int selLastIndex = lvwLists.SelectedItems[lvwLists.SelectedItems.Count - 1].Index;
-			int selLastIndex2 = lvwLists.SelectedItems[lvwLists.SelectedItems.Count - 1].Index;
 
 			if (selLastIndex < lvwLists.Items.Count - 1)
 			{
@@ -559,15 +557,15 @@ namespace GMusicBox
 					int lvindex = lvwLists.SelectedItems[i].Index;
 					if (playingtype == 0)
 						if (lvindex == playingl)
-							playingl = lvindex + (lvwLists.Items.Count - selLastIndex2 - 1);
+							playingl = lvindex + (lvwLists.Items.Count - selLastIndex - 1);
 						else if (lvindex < playingl)
 							playingl -= 1;
 					lvwLists.Items.RemoveAt(lvindex);
-					lvwLists.Items.Insert(lvindex + (lvwLists.Items.Count - selLastIndex2), lvi);
+					lvwLists.Items.Insert(lvindex + (lvwLists.Items.Count - selLastIndex), lvi);
 
 					MusicListInfo mbig = mbi[lvindex];
 					mbi.RemoveAt(lvindex);
-					mbi.Insert(lvindex + (lvwLists.Items.Count - selLastIndex2) - 1, mbig);
+					mbi.Insert(lvindex + (lvwLists.Items.Count - selLastIndex) - 1, mbig);
 				}
 			}
 
