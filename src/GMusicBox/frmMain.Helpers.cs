@@ -199,10 +199,9 @@ namespace GMusicBox
 				for(int i=0;i<lvwSongList.Items.Count;i++)
 				{
 					GetChartItemCallBack c = new GetChartItemCallBack(GetChartItem);
-					GetChartItemCallBack c1 = c;
 					// List view items are read on the UI thread through Invoke, because the
 					// control cannot be touched from this worker thread.
-					ListViewItem lvi=(ListViewItem)Invoke(c1,new object[]{i});
+					ListViewItem lvi=(ListViewItem)Invoke(c,new object[]{i});
 					MusicBasicInfo[] mb;
 					MusicChartInfo info=MusicInfoGetter.GetChartInfo(lvi.Tag.ToString(), out mb);
 					// A chart that fails to load gives null; its slot stays empty for the next click.
@@ -374,8 +373,7 @@ namespace GMusicBox
 					if (mdi == null)
 						mdi = new MusicDownloadInfo();
 					LoadPictureCallBack d = new LoadPictureCallBack(LoadPicture);
-					LoadPictureCallBack d1 = d;
-					this.Invoke(d1, new object[] { mbinfo, mdi });
+					this.Invoke(d, new object[] { mbinfo, mdi });
 				}
 				catch { }
 			}
@@ -494,8 +492,7 @@ namespace GMusicBox
 					// Duration is in seconds and formatted as minutes:seconds. The minutes field
 					// wraps at 60.
 					dt=dt.AddSeconds(double.Parse(playing.duration));
-					string t1 = "/ " + dt.ToString("mm:ss");
-					label2.Text = t1;
+					label2.Text = "/ " + dt.ToString("mm:ss");
 				}
 				else
 					label2.Text = "/ 00:00";
@@ -673,8 +670,7 @@ namespace GMusicBox
 				try
 				{
 					ShowMsgCallBack d = new ShowMsgCallBack(ShowMsg);
-					ShowMsgCallBack d1 = d;
-					this.Invoke(d1,new object[]{s});
+					this.Invoke(d,new object[]{s});
 				}
 				catch { }
 			}

@@ -93,7 +93,7 @@ namespace GMusicBox
                         int addtindex = f.rltaddto == null ? (lvwLists.SelectedItems.Count == 0 ? 0 : lvwLists.SelectedItems[0].Index) : f.rltaddto.Index;
                         // Count before adding, which is the index the first new song will get.
                         // SetPlaying below uses it to start that song.
-                        int hisCount = mbi[addtindex].MusicBasicInfos.Count == 0 ? 0 : mbi[addtindex].MusicBasicInfos.Count;
+                        int hisCount = mbi[addtindex].MusicBasicInfos.Count;
                         List<MusicBasicInfo> Newinfos = new List<MusicBasicInfo>();
                         Newinfos.AddRange(f.results);
                         List<MusicBasicInfo> Removed = new List<MusicBasicInfo>();

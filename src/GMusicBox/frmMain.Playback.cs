@@ -238,11 +238,10 @@ namespace GMusicBox
             {
                 // A lyric row carries its song's ID; the song's own row adds the song.
                 if (Path.GetExtension(dwrr[i].SavePath).ToLower() == ".lrc") continue;
-                MusicBasicInfo mi=new MusicBasicInfo();
                 // Song info is fetched per downloaded ID, and only the first search result is
                 // used. The downloaded file is copied into the cache path so the song plays
                 // without downloading again.
-                mi = MusicInfoGetter.SearchByUrl("http://www.google.cn/music/song?id=" + dwrr[i].ID + "&output=xml")[0];
+                MusicBasicInfo mi = MusicInfoGetter.SearchByUrl("http://www.google.cn/music/song?id=" + dwrr[i].ID + "&output=xml")[0];
                 if(!Directory.Exists(Path.GetDirectoryName(GetCachePath(mi))))
                     Directory.CreateDirectory(Path.GetDirectoryName(GetCachePath(mi)));
                 if (File.Exists(dwrr[i].SavePath))
@@ -265,8 +264,7 @@ namespace GMusicBox
             for (int i = 0; i < dwrr.Length; i++)
             {
                 if (Path.GetExtension(dwrr[i].SavePath).ToLower() == ".lrc") continue;
-                MusicBasicInfo mi = new MusicBasicInfo();
-                mi=MusicInfoGetter.SearchByUrl("http://www.google.cn/music/song?id=" + dwrr[i].ID + "&output=xml")[0];
+                MusicBasicInfo mi=MusicInfoGetter.SearchByUrl("http://www.google.cn/music/song?id=" + dwrr[i].ID + "&output=xml")[0];
                 if (!Directory.Exists(Path.GetDirectoryName(GetCachePath(mi))))
                     Directory.CreateDirectory(Path.GetDirectoryName(GetCachePath(mi)));
                 if (File.Exists(dwrr[i].SavePath))
@@ -516,7 +514,7 @@ namespace GMusicBox
                 if (saveLyric.StartsWith("\\"))
                     saveLyric = saveLyric.Insert(0, Settings.SettingSavePath);
                 saveLyric += playing.id + ".lrc";
-                MusicDownloadInfo mdi=default(MusicDownloadInfo);
+                MusicDownloadInfo mdi=null;
                 // Download info is fetched only when the cover, the lyric or the song is missing
                 // locally. Otherwise mdi stays null and playback relies on the cached song.
                 if (!File.Exists(saveThumbnails) || !File.Exists(saveLyric) || !File.Exists(GetCachePath(playing)))
