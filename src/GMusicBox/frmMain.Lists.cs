@@ -472,10 +472,10 @@ namespace GMusicBox
 
         private void m_Click(object sender, EventArgs e)
         {
-            MenuItem m_m = (MenuItem)sender;
+            MenuItem item = (MenuItem)sender;
             // MergeOrder holds the source type set when the menu was built, not a merge position.
-            playingtype = m_m.MergeOrder;
-            SetPlaying(int.Parse(m_m.Name), (int)m_m.Tag);
+            playingtype = item.MergeOrder;
+            SetPlaying(int.Parse(item.Name), (int)item.Tag);
         }
         /// <summary>
         /// 关闭窗口

@@ -64,12 +64,12 @@ namespace GMusicBox
                 fm.lrcs.SetSkin
                     (new Settings(Settings.SettingSavePath + "\\Config\\Configs\\LyricShow.xml"), false);
                 //性能优先
-                string[] i = set["Performance"].Split(',');
+                string[] values = set["Performance"].Split(',');
                 // Performance is a comma-separated list of booleans. Index 4 must exist, or the
                 // lookup below throws.
-                performance = new bool[i.Length];
-                for (int j = 0; j < i.Length; j++)
-                    performance[j] = Convert.ToBoolean(i[j]);
+                performance = new bool[values.Length];
+                for (int j = 0; j < values.Length; j++)
+                    performance[j] = Convert.ToBoolean(values[j]);
                 // Index 4 selects the faster refresh rates for the progress and lyric timer, the
                 // buffering timer and the fm timer.
                 if (performance[4])
