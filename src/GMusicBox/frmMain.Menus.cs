@@ -27,7 +27,7 @@ namespace GMusicBox
             if (sender is string || sender is int)
             {
                 form.Top = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height / 2 - this.Height / 2;
-                form.Left = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width / 2 - this.Width / 2; ;
+                form.Left = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width / 2 - this.Width / 2;
             }
             else
                 form.StartPosition = FormStartPosition.CenterParent;

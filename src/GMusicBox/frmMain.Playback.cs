@@ -382,7 +382,7 @@ namespace GMusicBox
                             // Repeat-one reloads the same cached file. The Ready state above then
                             // starts it playing again.
                             wmp.URL = GetCachePath(GetCurrentList()[playingi]);
-                    lyricShow1.CustomDesktopLyric(playing.name + " - " + playing.artist.Replace("|", " "));
+                            lyricShow1.CustomDesktopLyric(playing.name + " - " + playing.artist.Replace("|", " "));
                             fm.lrcs.ShowText(playing.name + " - " + playing.artist.Replace("|", " "));
                             fm.RefreshScreen(fm.lrcs, null);
                         }
