@@ -82,8 +82,7 @@ namespace GMusicBox
                                 ((int)(double.Parse(f.results[i].duration) / 60)).ToString() + ":" +
                                 ((int)((double.Parse(f.results[i].duration) / 60 - (int)(double.Parse(f.results[i].duration) / 60)) * 60) < 10 ? "0" : "") +
                                 ((int)((double.Parse(f.results[i].duration) / 60 - (int)(double.Parse(f.results[i].duration) / 60)) * 60)).ToString())
-                            }
-                            ;
+                            };
                             ListViewItem mi = new ListViewItem(item);
                             lvwMusics.Items.Add(mi);
                         }
@@ -215,8 +214,7 @@ namespace GMusicBox
                         ((int)(double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60)).ToString() + ":" +
                         ((int)((double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60 - (int)(double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60)) * 60) < 10 ? "0" : "") +
                         ((int)((double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60 - (int)(double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60)) * 60)).ToString())
-                    }
-                    ;
+                    };
                     ListViewItem mi = new ListViewItem(item);
                     lvwMusics.Items.Add(mi);
                 }
@@ -321,8 +319,7 @@ namespace GMusicBox
                         ((int)(double.Parse(musicbasicinfos[i].duration) / 60)).ToString() + ":" +
                         ((int)((double.Parse(musicbasicinfos[i].duration) / 60 - (int)(double.Parse(musicbasicinfos[i].duration) / 60)) * 60) < 10 ? "0" : "") +
                         ((int)((double.Parse(musicbasicinfos[i].duration) / 60 - (int)(double.Parse(musicbasicinfos[i].duration) / 60)) * 60)).ToString())
-                    }
-                        ;
+                    };
                         ListViewItem mi = new ListViewItem(item);
                         lvwMusics.Items.Add(mi);
                     }
@@ -367,8 +364,7 @@ namespace GMusicBox
                         ((int)(double.Parse(mti[listindex].Musics[i].duration) / 60)).ToString() + ":" +
                         ((int)((double.Parse(mti[listindex].Musics[i].duration) / 60 - (int)(double.Parse(mti[listindex].Musics[i].duration) / 60)) * 60) < 10 ? "0" : "") +
                         ((int)((double.Parse(mti[listindex].Musics[i].duration) / 60 - (int)(double.Parse(mti[listindex].Musics[i].duration) / 60)) * 60)).ToString())
-                    }
-                    ;
+                    };
                     ListViewItem mi = new ListViewItem(item);
                     lvwMusics.Items.Add(mi);
                 }
