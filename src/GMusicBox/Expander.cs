@@ -8,8 +8,6 @@ namespace GMusicBox
     class Expander : ButtonX
     {
         public Expander()
-            :
-            base()
         {
             base.DoubleBuffered = true;
         }
