@@ -1,7 +1,7 @@
 /*
  * frmMain: the constructor, which reads the settings and lists, and the helpers the handlers share:
  * queuing downloads, the current and selected lists, starting a song, the playing markers and the
- * message box.
+ * short notices over the player.
  */
 using System;
 using System.IO;
