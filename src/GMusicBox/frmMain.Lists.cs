@@ -1,3 +1,7 @@
+/*
+ * frmMain: seeking, searching, the playlist, chart and topic views, the list menu of the mini
+ * window, the sliding panels, and adding and deleting the checked songs.
+ */
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -24,11 +28,11 @@ namespace GMusicBox
                     // If the loaded media is shorter than the song's listed duration, the player
                     // holds only a partial file. Assigning the URL again makes it reopen the file
                     // and pick up the data downloaded since.
-                    if (wmp.currentMedia.duration < double.Parse(((MusicBasicInfo)playing).duration))
+                    if (wmp.currentMedia.duration < double.Parse(playing.duration))
                         wmp.URL = wmp.URL;
                     // Maps the click to seconds over the usable width (Width - 2). For example,
                     // 240s on a 302px bar clicked at x=150 seeks to 240 / 300 * 150 = 120s.
-                    wmp.Ctlcontrols.currentPosition = double.Parse(((MusicBasicInfo)playing).duration) / (panProgress.Width - 2) * e.X;
+                    wmp.Ctlcontrols.currentPosition = double.Parse(playing.duration) / (panProgress.Width - 2) * e.X;
                     panProgress.Invalidate();
                 }
             }
@@ -78,8 +82,7 @@ namespace GMusicBox
                                 ((int)(double.Parse(f.results[i].duration) / 60)).ToString() + ":" +
                                 ((int)((double.Parse(f.results[i].duration) / 60 - (int)(double.Parse(f.results[i].duration) / 60)) * 60) < 10 ? "0" : "") +
                                 ((int)((double.Parse(f.results[i].duration) / 60 - (int)(double.Parse(f.results[i].duration) / 60)) * 60)).ToString())
-                            }
-                            ;
+                            };
                             ListViewItem mi = new ListViewItem(item);
                             lvwMusics.Items.Add(mi);
                         }
@@ -89,7 +92,7 @@ namespace GMusicBox
                         int addtindex = f.rltaddto == null ? (lvwLists.SelectedItems.Count == 0 ? 0 : lvwLists.SelectedItems[0].Index) : f.rltaddto.Index;
                         // Count before adding, which is the index the first new song will get.
                         // SetPlaying below uses it to start that song.
-                        int hisCount = mbi[addtindex].MusicBasicInfos.Count == 0 ? 0 : mbi[addtindex].MusicBasicInfos.Count;
+                        int hisCount = mbi[addtindex].MusicBasicInfos.Count;
                         List<MusicBasicInfo> Newinfos = new List<MusicBasicInfo>();
                         Newinfos.AddRange(f.results);
                         List<MusicBasicInfo> Removed = new List<MusicBasicInfo>();
@@ -211,8 +214,7 @@ namespace GMusicBox
                         ((int)(double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60)).ToString() + ":" +
                         ((int)((double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60 - (int)(double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60)) * 60) < 10 ? "0" : "") +
                         ((int)((double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60 - (int)(double.Parse(mbi[listindex].MusicBasicInfos[i].duration) / 60)) * 60)).ToString())
-                    }
-                    ;
+                    };
                     ListViewItem mi = new ListViewItem(item);
                     lvwMusics.Items.Add(mi);
                 }
@@ -317,8 +319,7 @@ namespace GMusicBox
                         ((int)(double.Parse(musicbasicinfos[i].duration) / 60)).ToString() + ":" +
                         ((int)((double.Parse(musicbasicinfos[i].duration) / 60 - (int)(double.Parse(musicbasicinfos[i].duration) / 60)) * 60) < 10 ? "0" : "") +
                         ((int)((double.Parse(musicbasicinfos[i].duration) / 60 - (int)(double.Parse(musicbasicinfos[i].duration) / 60)) * 60)).ToString())
-                    }
-                        ;
+                    };
                         ListViewItem mi = new ListViewItem(item);
                         lvwMusics.Items.Add(mi);
                     }
@@ -363,8 +364,7 @@ namespace GMusicBox
                         ((int)(double.Parse(mti[listindex].Musics[i].duration) / 60)).ToString() + ":" +
                         ((int)((double.Parse(mti[listindex].Musics[i].duration) / 60 - (int)(double.Parse(mti[listindex].Musics[i].duration) / 60)) * 60) < 10 ? "0" : "") +
                         ((int)((double.Parse(mti[listindex].Musics[i].duration) / 60 - (int)(double.Parse(mti[listindex].Musics[i].duration) / 60)) * 60)).ToString())
-                    }
-                    ;
+                    };
                     ListViewItem mi = new ListViewItem(item);
                     lvwMusics.Items.Add(mi);
                 }
@@ -396,8 +396,8 @@ namespace GMusicBox
                 cm.MenuItems[0].MenuItems.Add(mbi[i].Name);
                 for (int j = 0; j < mbi[i].MusicBasicInfos.Count; j++)
                 {
-                    MenuItem ms = new MenuItem((mbi[i].MusicBasicInfos[j] as MusicBasicInfo).artist.Replace("|", " ").Trim()
-                        + " - " + (mbi[i].MusicBasicInfos[j] as MusicBasicInfo).name);
+                    MenuItem ms = new MenuItem(mbi[i].MusicBasicInfos[j].artist.Replace("|", " ").Trim()
+                        + " - " + mbi[i].MusicBasicInfos[j].name);
                     // The menu item stores the list index in Name, the song index in Tag and the
                     // source type in MergeOrder; m_Click reads all three back.
                     ms.Name = i.ToString();
@@ -417,8 +417,8 @@ namespace GMusicBox
                 cm.MenuItems[1].MenuItems.Add(chart[i].Name);
                 for (int j = 0; j < chart[i].MusicBasicInfos.Count; j++)
                 {
-                    MenuItem ms = new MenuItem((chart[i].MusicBasicInfos[j] as MusicBasicInfo).artist.Replace("|", " ").Trim()
-                        + " - " + (chart[i].MusicBasicInfos[j] as MusicBasicInfo).name);
+                    MenuItem ms = new MenuItem(chart[i].MusicBasicInfos[j].artist.Replace("|", " ").Trim()
+                        + " - " + chart[i].MusicBasicInfos[j].name);
                     ms.Name = i.ToString();
                     ms.Tag = j;
                     // MergeOrder 1 marks chart songs.
@@ -448,8 +448,8 @@ namespace GMusicBox
                     }
                     else
                     {
-                        MenuItem ms = new MenuItem((mti[i].Musics[j] as MusicBasicInfo).artist.Replace("|", " ").Trim()
-                        + " - " + (mti[i].Musics[j] as MusicBasicInfo).name);
+                        MenuItem ms = new MenuItem(mti[i].Musics[j].artist.Replace("|", " ").Trim()
+                        + " - " + mti[i].Musics[j].name);
                         ms.Name = i.ToString();
                         ms.Tag = j;
                         // MergeOrder 2 marks topic songs.
@@ -468,10 +468,10 @@ namespace GMusicBox
 
         private void m_Click(object sender, EventArgs e)
         {
-            MenuItem m_m = (MenuItem)sender;
+            MenuItem item = (MenuItem)sender;
             // MergeOrder holds the source type set when the menu was built, not a merge position.
-            playingtype = m_m.MergeOrder;
-            SetPlaying(int.Parse(m_m.Name), (int)m_m.Tag);
+            playingtype = item.MergeOrder;
+            SetPlaying(int.Parse(item.Name), (int)item.Tag);
         }
         /// <summary>
         /// 关闭窗口

@@ -1,3 +1,7 @@
+/*
+ * frmMain: loading and closing the window, the player's state changes, the painted bars, the
+ * workers that load a song and trim the cache, and the play, volume and play-mode buttons.
+ */
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -234,11 +238,10 @@ namespace GMusicBox
             {
                 // A lyric row carries its song's ID; the song's own row adds the song.
                 if (Path.GetExtension(dwrr[i].SavePath).ToLower() == ".lrc") continue;
-                MusicBasicInfo mi=new MusicBasicInfo();
                 // Song info is fetched per downloaded ID, and only the first search result is
                 // used. The downloaded file is copied into the cache path so the song plays
                 // without downloading again.
-                mi = MusicInfoGetter.SearchByUrl("http://www.google.cn/music/song?id=" + dwrr[i].ID + "&output=xml")[0];
+                MusicBasicInfo mi = MusicInfoGetter.SearchByUrl("http://www.google.cn/music/song?id=" + dwrr[i].ID + "&output=xml")[0];
                 if(!Directory.Exists(Path.GetDirectoryName(GetCachePath(mi))))
                     Directory.CreateDirectory(Path.GetDirectoryName(GetCachePath(mi)));
                 if (File.Exists(dwrr[i].SavePath))
@@ -261,8 +264,7 @@ namespace GMusicBox
             for (int i = 0; i < dwrr.Length; i++)
             {
                 if (Path.GetExtension(dwrr[i].SavePath).ToLower() == ".lrc") continue;
-                MusicBasicInfo mi = new MusicBasicInfo();
-                mi=MusicInfoGetter.SearchByUrl("http://www.google.cn/music/song?id=" + dwrr[i].ID + "&output=xml")[0];
+                MusicBasicInfo mi=MusicInfoGetter.SearchByUrl("http://www.google.cn/music/song?id=" + dwrr[i].ID + "&output=xml")[0];
                 if (!Directory.Exists(Path.GetDirectoryName(GetCachePath(mi))))
                     Directory.CreateDirectory(Path.GetDirectoryName(GetCachePath(mi)));
                 if (File.Exists(dwrr[i].SavePath))
@@ -380,7 +382,7 @@ namespace GMusicBox
                             // Repeat-one reloads the same cached file. The Ready state above then
                             // starts it playing again.
                             wmp.URL = GetCachePath(GetCurrentList()[playingi]);
-                    lyricShow1.CustomDesktopLyric(playing.name + " - " + playing.artist.Replace("|", " "));
+                            lyricShow1.CustomDesktopLyric(playing.name + " - " + playing.artist.Replace("|", " "));
                             fm.lrcs.ShowText(playing.name + " - " + playing.artist.Replace("|", " "));
                             fm.RefreshScreen(fm.lrcs, null);
                         }
@@ -512,7 +514,7 @@ namespace GMusicBox
                 if (saveLyric.StartsWith("\\"))
                     saveLyric = saveLyric.Insert(0, Settings.SettingSavePath);
                 saveLyric += playing.id + ".lrc";
-                MusicDownloadInfo mdi=default(MusicDownloadInfo);
+                MusicDownloadInfo mdi=null;
                 // Download info is fetched only when the cover, the lyric or the song is missing
                 // locally. Otherwise mdi stays null and playback relies on the cached song.
                 if (!File.Exists(saveThumbnails) || !File.Exists(saveLyric) || !File.Exists(GetCachePath(playing)))

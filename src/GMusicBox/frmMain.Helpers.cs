@@ -1,3 +1,8 @@
+/*
+ * frmMain: the constructor, which reads the settings and lists, and the helpers the handlers share:
+ * queuing downloads, the current and selected lists, starting a song, the playing markers and the
+ * short notices over the player.
+ */
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -25,14 +30,14 @@ namespace GMusicBox
 				// is 1.25, so 9 / 1.25 = 7.2 pt, which keeps text at its designed pixel size. If
 				// the key is missing, this throws and the designer fonts stay.
 				float dpi = (int)strKey.GetValue("LogPixels") / 96.0f;
-				this.Font = new Font("宋体", (float)(9.0f / dpi));
+				this.Font = new Font("宋体", 9.0f / dpi);
 				lblListName.Font = new Font("宋体", this.Font.Size,lblListName.Font.Style);
-				lblMusicName.Font = new Font("Microsoft Sans Serif", (float)(10.5f / dpi), lblMusicName.Font.Style);
+				lblMusicName.Font = new Font("Microsoft Sans Serif", 10.5f / dpi, lblMusicName.Font.Style);
 				label1.Font = new Font("Verdana", this.Font.Size, label1.Font.Style);
 				label2.Font = new Font("Verdana", this.Font.Size, label2.Font.Style);
 				label3.Font = new Font("宋体", this.Font.Size, label3.Font.Style);
 				label4.Font = new Font("宋体", this.Font.Size, label4.Font.Style);
-				lnkMusicArtist.Font = new Font("Microsoft Sans Serif", (float)(10.5f / dpi),lblMusicName.Font.Style);
+				lnkMusicArtist.Font = new Font("Microsoft Sans Serif", 10.5f / dpi,lblMusicName.Font.Style);
 				lvwLists.Font = new Font(lblMusicName.Font.FontFamily.Name, this.Font.Size);
 				lvwMusics.Font = new Font(lblMusicName.Font.FontFamily.Name, this.Font.Size);
 				lvwSongList.Font = new Font(lblMusicName.Font.FontFamily.Name, this.Font.Size);
@@ -194,10 +199,9 @@ namespace GMusicBox
 				for(int i=0;i<lvwSongList.Items.Count;i++)
 				{
 					GetChartItemCallBack c = new GetChartItemCallBack(GetChartItem);
-					GetChartItemCallBack c1 = c;
 					// List view items are read on the UI thread through Invoke, because the
 					// control cannot be touched from this worker thread.
-					ListViewItem lvi=(ListViewItem)Invoke(c1,new object[]{i});
+					ListViewItem lvi=(ListViewItem)Invoke(c,new object[]{i});
 					MusicBasicInfo[] mb;
 					MusicChartInfo info=MusicInfoGetter.GetChartInfo(lvi.Tag.ToString(), out mb);
 					// A chart that fails to load gives null; its slot stays empty for the next click.
@@ -369,8 +373,7 @@ namespace GMusicBox
 					if (mdi == null)
 						mdi = new MusicDownloadInfo();
 					LoadPictureCallBack d = new LoadPictureCallBack(LoadPicture);
-					LoadPictureCallBack d1 = d;
-					this.Invoke(d1, new object[] { mbinfo, mdi });
+					this.Invoke(d, new object[] { mbinfo, mdi });
 				}
 				catch { }
 			}
@@ -489,8 +492,7 @@ namespace GMusicBox
 					// Duration is in seconds and formatted as minutes:seconds. The minutes field
 					// wraps at 60.
 					dt=dt.AddSeconds(double.Parse(playing.duration));
-					string t1 = "/ " + dt.ToString("mm:ss");
-					label2.Text = t1;
+					label2.Text = "/ " + dt.ToString("mm:ss");
 				}
 				else
 					label2.Text = "/ 00:00";
@@ -668,8 +670,7 @@ namespace GMusicBox
 				try
 				{
 					ShowMsgCallBack d = new ShowMsgCallBack(ShowMsg);
-					ShowMsgCallBack d1 = d;
-					this.Invoke(d1,new object[]{s});
+					this.Invoke(d,new object[]{s});
 				}
 				catch { }
 			}
