@@ -24,7 +24,7 @@ namespace GMusicBox
             doc.XmlResolver = null;
             doc.Load("http://www.google.cn/music/search?q=" + Uri.EscapeDataString(text.ToString()) + "&output=xml" + "&num=" + infos.Length.ToString());
             XmlNodeReader nr = new XmlNodeReader(doc);
-            bool isResultCount = false;
+            bool isSong = false;
             int index = -1;
             while (nr.Read())
             {
@@ -32,7 +32,7 @@ namespace GMusicBox
                 {
                     if (nr.Name == "song")
                     {
-                        isResultCount = true;
+                        isSong = true;
                         index++;
                         infos[index] = new MusicBasicInfo();
                         continue;
@@ -41,12 +41,12 @@ namespace GMusicBox
                     // ignored.
                     if (nr.Name == "estimatedResultCount")
                         break;
-                    if (isResultCount)
+                    if (isSong)
                         infos[index].BeginWrite(nr.Name.Trim());
                 }
                 else if (nr.NodeType == XmlNodeType.Text)
                 {
-                    if (isResultCount)
+                    if (isSong)
                         infos[index].WriteBegan(nr.Value.Trim());
                 }
             }
@@ -63,7 +63,7 @@ namespace GMusicBox
             doc.XmlResolver = null;
             doc.Load(url);
             XmlNodeReader nr = new XmlNodeReader(doc);
-            bool isResultCount = false;
+            bool isSong = false;
             int index = -1;
             while (nr.Read())
             {
@@ -71,19 +71,19 @@ namespace GMusicBox
                 {
                     if (nr.Name == "song")
                     {
-                        isResultCount = true;
+                        isSong = true;
                         index++;
                         infos.Add(new MusicBasicInfo());
                         continue;
                     }
                     if (nr.Name == "estimatedResultCount")
                         break;
-                    if (isResultCount)
+                    if (isSong)
                         infos[index].BeginWrite(nr.Name.Trim());
                 }
                 else if (nr.NodeType == XmlNodeType.Text)
                 {
-                    if (isResultCount)
+                    if (isSong)
                         infos[index].WriteBegan(nr.Value.Trim());
                 }
             }
@@ -151,7 +151,7 @@ namespace GMusicBox
                 doc.XmlResolver = null;
                 doc.Load("http://www.google.cn/music/chartlisting?q=" + id + "&cat=song&output=xml");
                 XmlNodeReader nr = new XmlNodeReader(doc);
-                bool isResultCount = false;
+                bool isInfo = false;
                 MusicChartInfo res = new MusicChartInfo();
                 while (nr.Read())
                 {
@@ -159,17 +159,17 @@ namespace GMusicBox
                     {
                         if (nr.Name == "info")
                         {
-                            isResultCount = true;
+                            isInfo = true;
                             continue;
                         }
                         if (nr.Name == "song")
                             break;
-                        if (isResultCount)
+                        if (isInfo)
                             res.BeginWrite(nr.Name.Trim());
                     }
                     else if (nr.NodeType == XmlNodeType.Text)
                     {
-                        if (isResultCount)
+                        if (isInfo)
                             res.WriteBegan(nr.Value.Trim());
                     }
                 }
@@ -193,7 +193,7 @@ namespace GMusicBox
                 url = string.Format(url, BitConverter.ToString(md5p.ComputeHash(Encoding.Default.GetBytes("YOUR_SIGNING_KEY" + mbi.id))).ToLower().Replace("-", ""));
                 doc.Load(url);
                 XmlNodeReader nr = new XmlNodeReader(doc);
-                bool isResultCount = false;
+                bool isStreaming = false;
                 MusicDownloadInfo mdi = new MusicDownloadInfo();
                 while (nr.Read())
                 {
@@ -203,15 +203,15 @@ namespace GMusicBox
                         // such element, an empty MusicDownloadInfo is returned.
                         if (nr.Name == "songStreaming")
                         {
-                            isResultCount = true;
+                            isStreaming = true;
                             continue;
                         }
-                        if (isResultCount)
+                        if (isStreaming)
                             mdi.BeginWrite(nr.Name.Trim());
                     }
                     else if (nr.NodeType == XmlNodeType.Text)
                     {
-                        if (isResultCount)
+                        if (isStreaming)
                             mdi.WriteBegan(nr.Value.Trim());
                     }
                 }
@@ -284,7 +284,7 @@ namespace GMusicBox
                 doc.XmlResolver = null;
                 doc.Load("http://www.google.cn/music/album?id=" + mbinfo.albumId + "&output=xml");
                 XmlNodeReader nr = new XmlNodeReader(doc);
-                bool isResultCount = false;
+                bool isInfo = false;
                 MusicAlbumInfo mai = new MusicAlbumInfo();
                 while (nr.Read())
                 {
@@ -292,17 +292,17 @@ namespace GMusicBox
                     {
                         if (nr.Name == "info")
                         {
-                            isResultCount = true;
+                            isInfo = true;
                             continue;
                         }
                         if (nr.Name == "songList")
                             break;
-                        if (isResultCount)
+                        if (isInfo)
                             mai.BeginWrite(nr.Name.Trim());
                     }
                     else if (nr.NodeType == XmlNodeType.Text)
                     {
-                        if (isResultCount)
+                        if (isInfo)
                             mai.WriteBegan(nr.Value.Trim());
                     }
                 }
