@@ -12,7 +12,7 @@ namespace GMusicBox
     /// </summary>
     class MusicDownloader
     {
-        Thread threadk = null;
+        Thread thread = null;
         HttpFile httpfile = null;
         public bool paused = false;
         public bool DownloadCompleted = false;
@@ -91,8 +91,8 @@ namespace GMusicBox
             }
             DownloadCompleted = false;
             httpfile = new HttpFile(this, replace);
-            threadk= new Thread(new ThreadStart(httpfile.receive));
-            threadk.Start();
+            thread= new Thread(new ThreadStart(httpfile.receive));
+            thread.Start();
         }
         /// <summary>
         /// Signals the worker to quit and closes its streams before aborting the thread, so the
@@ -100,7 +100,7 @@ namespace GMusicBox
         /// </summary>
         public void Stop()
         {
-            if (threadk != null)
+            if (thread != null)
             {
                 httpfile.OnStopDownload();
                 DownloadedSize = 0;
@@ -108,8 +108,8 @@ namespace GMusicBox
                 httpfile = new HttpFile(this, true);
                 DownloadCompleted = true;
                 StartedDownload = false;
-                threadk.Abort();
-                threadk = null;
+                thread.Abort();
+                thread = null;
             }
         }
         /// <summary>
