@@ -144,7 +144,7 @@ namespace GMusicBox
     /// </summary>
     class HttpFile
     {
-        public MusicDownloader settings;
+        public MusicDownloader downloader;
         private bool outreceive = false;
         public string filename;
         public string strUrl;
@@ -157,7 +157,7 @@ namespace GMusicBox
         public bool replace;
         public HttpFile(MusicDownloader m,bool rp)
         {
-            settings = m;
+            downloader = m;
             rs = 0;
             replace = rp;
         }
@@ -172,7 +172,7 @@ namespace GMusicBox
             catch
             {
             }
-            filename = settings.SaveTo;
+            filename = downloader.SaveTo;
             // On Windows XP and older, an existing file is kept as it is unless replace is set,
             // and the download is treated as complete.
             if (Environment.OSVersion.Version.Major <= 5 && File.Exists(filename) && !replace)
@@ -180,7 +180,7 @@ namespace GMusicBox
             }
             else
             {
-                strUrl = settings.DownloadFrom;
+                strUrl = downloader.DownloadFrom;
                 ns = null;
                 nbytes = new byte[512];
                 nreadsize = 0;
@@ -199,7 +199,7 @@ namespace GMusicBox
                     catch { }
                     if (h == 99)
                     {
-                        settings.OnConnectionFailed();
+                        downloader.OnConnectionFailed();
                         return;
                     }
                 }
@@ -207,16 +207,16 @@ namespace GMusicBox
                 // start; resuming is only done on newer systems.
                 if (Environment.OSVersion.Version.Major <= 5)
                 {
-                    fs.Write(new byte[settings.TotalSize],0,(int)settings.TotalSize);
+                    fs.Write(new byte[downloader.TotalSize],0,(int)downloader.TotalSize);
                     fs.Position = 0;
                 }
                 else
-                    fs.Position =settings.DownloadedSize;
+                    fs.Position =downloader.DownloadedSize;
                 #endregion 打开文件
                 request = (HttpWebRequest)WebRequest.Create(strUrl);
                 // Requests bytes from the resume offset up to TotalSize; the int casts limit this
                 // to files under 2 GB.
-                request.AddRange((int)settings.DownloadedSize, (int)settings.TotalSize);
+                request.AddRange((int)downloader.DownloadedSize, (int)downloader.TotalSize);
                 #region 获取响应流
                 int i = 1;
                 do
@@ -229,10 +229,10 @@ namespace GMusicBox
                 } while (i < 100);
                 if (i >= 100)
                 {
-                    settings.OnConnectionFailed();
+                    downloader.OnConnectionFailed();
                     return;
                 }
-                settings.StartedDownload = true;
+                downloader.StartedDownload = true;
                 #endregion 获取响应流
                 #region 向流里写数据
                 while (nreadsize > 0)
@@ -242,14 +242,14 @@ namespace GMusicBox
                         // Set by OnStopDownload from another thread; checked before every write.
                         if (outreceive)
                             break;
-                        if (!settings.paused&&fs!=null)
+                        if (!downloader.paused&&fs!=null)
                         {
                             fs.Write(nbytes, 0, nreadsize);
                             // The count of the next read is added, so a loop that ends on a 0 read
                             // adds nothing for that chunk.
                             nreadsize = ns.Read(nbytes, 0, 512);
-                            settings.DownloadedSize += nreadsize;
-                            settings.OnDownloadProgressChanged();
+                            downloader.DownloadedSize += nreadsize;
+                            downloader.OnDownloadProgressChanged();
                         }
 
                     }
@@ -261,11 +261,11 @@ namespace GMusicBox
                     {
                         // A stream closed by OnStopDownload is a stop, not a failure.
                         if (!outreceive)
-                            settings.OnConnectionFailed();
+                            downloader.OnConnectionFailed();
                     }
                 }
                 if (!outreceive)
-                    settings.DownloadedSize += 512;
+                    downloader.DownloadedSize += 512;
                 #endregion 向流里写数据
             }
             // A stopped download cleans up without raising completion; on older systems the
@@ -338,10 +338,10 @@ namespace GMusicBox
             }
             // Forces the reported size to the full total, so the progress shown at completion is
             // always 100%.
-            settings.DownloadedSize = settings.TotalSize;
-            settings.OnDownloadProgressChanged();
-            settings.DownloadCompleted = true;
-            settings.OnDownloadComplete();
+            downloader.DownloadedSize = downloader.TotalSize;
+            downloader.OnDownloadProgressChanged();
+            downloader.DownloadCompleted = true;
+            downloader.OnDownloadComplete();
         }
         public void OnStopDownload()
         {
@@ -382,7 +382,7 @@ namespace GMusicBox
             catch
             {
             }
-            if (Environment.OSVersion.Version.Major <= 5 && !settings.DownloadCompleted)
+            if (Environment.OSVersion.Version.Major <= 5 && !downloader.DownloadCompleted)
             {
                 try
                 {
