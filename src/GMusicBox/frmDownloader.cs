@@ -634,11 +634,11 @@ namespace GMusicBox
             // Each tick counts free slots and adds up the speeds of slotted tasks, repainting them
             // as it goes. The label hides when every slot is free; otherwise it shows the sum
             // rounded to two decimals, so 120.5 and 30.256 give 150.76 KB/s.
-            int invalid = 0;
+            int freeSlots = 0;
             for (int i = 0; i < startedIndex.Length; i++)
             {
                 if (startedIndex[i] == -1)
-                    invalid++;
+                    freeSlots++;
                 else
                 {
                     speed += dwr[startedIndex[i]].Speed;
@@ -646,7 +646,7 @@ namespace GMusicBox
                 }
             }
 
-            label1.Visible = (invalid != startedIndex.Length);
+            label1.Visible = (freeSlots != startedIndex.Length);
             label1.Text = Math.Round(speed, 2).ToString() + " KB/s";
         }
 
