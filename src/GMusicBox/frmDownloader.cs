@@ -372,7 +372,7 @@ namespace GMusicBox
                     }
                     catch
                     {
-                        dr.CompletedDate = new DateTime(1, 1, 1, 0, 0, 0);
+                        dr.CompletedDate = DateTime.MinValue;
                     }
                     // Restored tasks are wired like new ones in AddTask and appended to panel2 and
                     // dwr together, keeping the two lists aligned.
@@ -571,7 +571,7 @@ namespace GMusicBox
             Downloader d = new Downloader();
             d.ID = mdt.id;
             d.SavePath = mdt.saveto;
-            d.CompletedDate = new DateTime(1, 1, 1, 0, 0, 0);
+            d.CompletedDate = DateTime.MinValue;
             d.DownloadComplete += d_DownloadComplete;
             d.Dock = DockStyle.Top;
             d.ContextMenu = contextMenu1;
@@ -585,7 +585,7 @@ namespace GMusicBox
                 d = new Downloader();
                 d.ID = mdt.id;
                 d.SavePath = mdt.saveto.Replace(Path.GetExtension(mdt.saveto), ".lrc");
-                d.CompletedDate = new DateTime(1, 1, 1, 0, 0, 0);
+                d.CompletedDate = DateTime.MinValue;
                 d.DownloadComplete += d_DownloadComplete;
                 d.Dock = DockStyle.Top;
                 d.ContextMenu = contextMenu1;
