@@ -372,7 +372,7 @@ namespace GMusicBox
                     }
                     catch
                     {
-                        dr.CompletedDate = new DateTime(1, 1, 1, 0, 0, 0);
+                        dr.CompletedDate = DateTime.MinValue;
                     }
                     // Restored tasks are wired like new ones in AddTask and appended to panel2 and
                     // dwr together, keeping the two lists aligned.
@@ -571,7 +571,7 @@ namespace GMusicBox
             Downloader d = new Downloader();
             d.ID = mdt.id;
             d.SavePath = mdt.saveto;
-            d.CompletedDate = new DateTime(1, 1, 1, 0, 0, 0);
+            d.CompletedDate = DateTime.MinValue;
             d.DownloadComplete += d_DownloadComplete;
             d.Dock = DockStyle.Top;
             d.ContextMenu = contextMenu1;
@@ -585,7 +585,7 @@ namespace GMusicBox
                 d = new Downloader();
                 d.ID = mdt.id;
                 d.SavePath = mdt.saveto.Replace(Path.GetExtension(mdt.saveto), ".lrc");
-                d.CompletedDate = new DateTime(1, 1, 1, 0, 0, 0);
+                d.CompletedDate = DateTime.MinValue;
                 d.DownloadComplete += d_DownloadComplete;
                 d.Dock = DockStyle.Top;
                 d.ContextMenu = contextMenu1;
@@ -634,11 +634,11 @@ namespace GMusicBox
             // Each tick counts free slots and adds up the speeds of slotted tasks, repainting them
             // as it goes. The label hides when every slot is free; otherwise it shows the sum
             // rounded to two decimals, so 120.5 and 30.256 give 150.76 KB/s.
-            int invalid = 0;
+            int freeSlots = 0;
             for (int i = 0; i < startedIndex.Length; i++)
             {
                 if (startedIndex[i] == -1)
-                    invalid++;
+                    freeSlots++;
                 else
                 {
                     speed += dwr[startedIndex[i]].Speed;
@@ -646,7 +646,7 @@ namespace GMusicBox
                 }
             }
 
-            label1.Visible = (invalid != startedIndex.Length);
+            label1.Visible = (freeSlots != startedIndex.Length);
             label1.Text = Math.Round(speed, 2).ToString() + " KB/s";
         }
 
