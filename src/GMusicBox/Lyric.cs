@@ -56,7 +56,7 @@ namespace GMusicBox
                     int index = mc[i - 1].Index + mc[i - 1].Length;
                     int length = mc[i].Index - index;
                     while (Texts.Count + 1 != Times.Count)
-                        Texts.Add(s.Substring(index, length).Trim().Trim().Replace("&","＆"));
+                        Texts.Add(s.Substring(index, length).Trim().Replace("&","＆"));
                 }
                 if (i == mc.Count - 1)
                 {
