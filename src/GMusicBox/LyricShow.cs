@@ -550,8 +550,7 @@ namespace GMusicBox
             {
                 // This is the reverse format, without zero padding. For example, 125.5 gives
                 // "2:5.50".
-                string t = ((int)(time / 60)).ToString() + ":" + ((int)(time % 60)).ToString() + "." + ((int)((time - (int)time) * 100)).ToString();
-                return t;
+                return ((int)(time / 60)).ToString() + ":" + ((int)(time % 60)).ToString() + "." + ((int)((time - (int)time) * 100)).ToString();
             }
             catch
             {
@@ -626,7 +625,7 @@ namespace GMusicBox
             }
             this.Cursor = new Cursor(Settings.SettingSavePath + "\\dragging.cur");
             // This records where the drag starts. OnMouseMove measures each step from this point.
-            mouse_offset = mouse_offset = new Point(e.X, e.Y);
+            mouse_offset = new Point(e.X, e.Y);
             dragging = true;
         }
         protected override void OnMouseMove(MouseEventArgs e)
@@ -641,9 +640,8 @@ namespace GMusicBox
                     if (arg.Cancel)
                         return;
                 }
-                Point z = e.Location;
                 // Dragging upward increases drag, the content position, which never goes below 0.
-                drag += -(z.Y - mouse_offset.Y);
+                drag += -(e.Location.Y - mouse_offset.Y);
                 if (drag < 0)
                     drag = 0;
                 // Setting CurrentProgress updates nowline. Its own Invalidate is skipped while
