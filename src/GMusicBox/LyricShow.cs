@@ -598,9 +598,9 @@ namespace GMusicBox
                     // into that line's time interval. A Y outside every box gap returns 0.
                     double z = bounds[i + 1].Y - bounds[i].Y + bounds[i].Height / 2 - bounds[i + 1].Height / 2;
                     double w = Y - bounds[i].Y;
-                    double overlayPercent = w / z;
+                    double percent = w / z;
                     double t = lyric.Times[i + 1] - lyric.Times[i];
-                    return lyric.Times[i] + t * overlayPercent;
+                    return lyric.Times[i] + t * percent;
                 }
             }
             return 0;
