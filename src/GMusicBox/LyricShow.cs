@@ -128,7 +128,7 @@ namespace GMusicBox
             get { return fdl.ContextMenu; }
             set { fdl.ContextMenu = value; }
         }
-        public bool DVisible
+        public bool DHidden
         {
             get
             {
@@ -279,7 +279,7 @@ namespace GMusicBox
         /// </summary>
         internal void OpenOrCloseDesktopLyric()
         {
-            // hid is true while the overlay is hidden. DVisible returns this flag as is.
+            // hid is true while the overlay is hidden. DHidden returns this flag.
             if (hid)
             {
                 hid = false;

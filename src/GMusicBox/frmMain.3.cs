@@ -128,9 +128,9 @@ namespace GMusicBox
                 if(lvwLists.SelectedItems.Count>0)
                     ci["LastSelectedList"] = lvwLists.SelectedItems[0].Index.ToString();
                 ci["LoopMode"] = loopMode.ToString();
-                // Saved inverted from DVisible. frmMain_Load inverts it again when calling
+                // Saved inverted from DHidden. frmMain_Load inverts it again when calling
                 // ShowDesktopLyric, so both sides must change together.
-                ci["LastDesktopLyricVisible"] = (!lyricShow1.DVisible).ToString();
+                ci["LastDesktopLyricVisible"] = (!lyricShow1.DHidden).ToString();
                 ci["LastDesktopLyricLock"] = lyricShow1.fdl.trans.ToString();
                 ci.WriteAllSettings();
                 // Width and location are read back from LyricShow.xml by ShowDesktopLyric.
