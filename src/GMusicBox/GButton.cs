@@ -335,13 +335,13 @@ protected PictureButtonRegion region = new PictureButtonRegion();
         private Rectangle nr;
         private Rectangle dor;
         private Rectangle er;
-        private Rectangle u;
-        private Rectangle v;
+        private Rectangle fr;
+        private Rectangle dr;
 
         public Rectangle NormalImageRegion { get { return nr; } set { nr = value; } }
         public Rectangle DowningImageRegion { get { return dor; } set { dor = value; } }
         public Rectangle EnterImageRegion { get { return er; } set { er = value; } }
-        public Rectangle FocusedImageRegion { get { return u; } set { u = value; } }
-        public Rectangle DisabledImageRegion { get { return v; } set { v = value; } }
+        public Rectangle FocusedImageRegion { get { return fr; } set { fr = value; } }
+        public Rectangle DisabledImageRegion { get { return dr; } set { dr = value; } }
     }
 }
