@@ -91,7 +91,6 @@ namespace GMusicBox
                         l.path = lyric.path;
                         lyric = l;
                         SetLyric(lyric);
-                        SetLyric(lyric);
                     }
                     else
                     {
