@@ -91,7 +91,6 @@ namespace GMusicBox
                         l.path = lyric.path;
                         lyric = l;
                         SetLyric(lyric);
-                        SetLyric(lyric);
                     }
                     else
                     {
@@ -128,7 +127,7 @@ namespace GMusicBox
             get { return fdl.ContextMenu; }
             set { fdl.ContextMenu = value; }
         }
-        public bool DVisible
+        public bool DHidden
         {
             get
             {
@@ -279,7 +278,7 @@ namespace GMusicBox
         /// </summary>
         internal void OpenOrCloseDesktopLyric()
         {
-            // hid is true while the overlay is hidden. DVisible returns this flag as is.
+            // hid is true while the overlay is hidden. DHidden returns this flag.
             if (hid)
             {
                 hid = false;
@@ -550,8 +549,7 @@ namespace GMusicBox
             {
                 // This is the reverse format, without zero padding. For example, 125.5 gives
                 // "2:5.50".
-                string t = ((int)(time / 60)).ToString() + ":" + ((int)(time % 60)).ToString() + "." + ((int)((time - (int)time) * 100)).ToString();
-                return t;
+                return ((int)(time / 60)).ToString() + ":" + ((int)(time % 60)).ToString() + "." + ((int)((time - (int)time) * 100)).ToString();
             }
             catch
             {
@@ -599,9 +597,9 @@ namespace GMusicBox
                     // into that line's time interval. A Y outside every box gap returns 0.
                     double z = bounds[i + 1].Y - bounds[i].Y + bounds[i].Height / 2 - bounds[i + 1].Height / 2;
                     double w = Y - bounds[i].Y;
-                    double overlayPercent = w / z;
+                    double percent = w / z;
                     double t = lyric.Times[i + 1] - lyric.Times[i];
-                    return lyric.Times[i] + t * overlayPercent;
+                    return lyric.Times[i] + t * percent;
                 }
             }
             return 0;
@@ -626,7 +624,7 @@ namespace GMusicBox
             }
             this.Cursor = new Cursor(Settings.SettingSavePath + "\\dragging.cur");
             // This records where the drag starts. OnMouseMove measures each step from this point.
-            mouse_offset = mouse_offset = new Point(e.X, e.Y);
+            mouse_offset = new Point(e.X, e.Y);
             dragging = true;
         }
         protected override void OnMouseMove(MouseEventArgs e)
@@ -641,9 +639,8 @@ namespace GMusicBox
                     if (arg.Cancel)
                         return;
                 }
-                Point z = e.Location;
                 // Dragging upward increases drag, the content position, which never goes below 0.
-                drag += -(z.Y - mouse_offset.Y);
+                drag += -(e.Location.Y - mouse_offset.Y);
                 if (drag < 0)
                     drag = 0;
                 // Setting CurrentProgress updates nowline. Its own Invalidate is skipped while
