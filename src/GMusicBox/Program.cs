@@ -46,8 +46,7 @@ namespace GMusicBox
             // "@<pid>" files. So the files are what actually stop a second copy.
             Mutex mutex = new Mutex(true, "taldezaAndMyCreat.GoogleMusicBox", out createNew);
             int id;
-            bool result = EnrollHandle(createNew, out id);
-            if (result)
+            if (EnrollHandle(createNew, out id))
             {
                 if (args.Length > 0)
                 {
