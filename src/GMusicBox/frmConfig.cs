@@ -1619,8 +1619,7 @@ namespace GMusicBox {
 			// Performance is a comma list of five booleans, for example
 			// "False,True,True,True,False": index 0 is not read here, 1, 2 and 4 map to the three
 			// checkboxes, and 3 says whether the desktop lyric gradient is in use.
-			string FPS = s["Performance"];
-			string[] FPSs = FPS.Split(',');
+			string[] FPSs = s["Performance"].Split(',');
 			this.chkPerformance1.Checked = Convert.ToBoolean(FPSs[1]);
 			this.chkPerformance2.Checked = Convert.ToBoolean(FPSs[2]);
 			this.chkPerformance4.Checked = Convert.ToBoolean(FPSs[4]);
@@ -1649,11 +1648,9 @@ namespace GMusicBox {
 			// Fonts are stored as "name,size,style" with the style as the integer value of
 			// FontStyle, the format btnOK_Click writes.
 			string[] temp = s["DFont"].Split(',');
-			Font f = new Font(temp[0], float.Parse(temp[1]), (FontStyle)int.Parse(temp[2]));
-			this.label21.Font = f;
+			this.label21.Font = new Font(temp[0], float.Parse(temp[1]), (FontStyle)int.Parse(temp[2]));
 			temp = s["LFont"].Split(',');
-			Font f1 = new Font(temp[0], float.Parse(temp[1]), (FontStyle)int.Parse(temp[2]));
-			this.label22.Font = f1;
+			this.label22.Font = new Font(temp[0], float.Parse(temp[1]), (FontStyle)int.Parse(temp[2]));
 			this.chkDKalaOK.Checked = Convert.ToBoolean(s["DKalaOK"]);
 			this.chkDShadow.Checked = Convert.ToBoolean(s["DShadow"]);
 			// The stored gradient mode is either 'a' followed by a typed angle, or a preset number
