@@ -45,7 +45,7 @@ namespace WMPLib
             // If the container does not support this event interface, the call fails and the
             // exception goes to the caller of the add_ method. In that case neither field is set.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             // A fresh list is needed because the last removal sets the list to null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
@@ -1000,7 +1000,7 @@ namespace WMPLib
             // A container without this interface causes the exception to reach the add_onclick
             // caller, and no fields are set.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
             return;
         }

@@ -26,15 +26,14 @@ namespace WMPLib
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpIConnectionPoint = null;
 			// Sixteen bytes in the order the Guid(byte[]) constructor expects; any other length
 			// would make that constructor throw ArgumentException.
-			byte[] iidBytes = new byte[] {(byte) 150, (byte) 202, (byte) 76, (byte) 216, (byte) 226, (byte) 204, (byte) 210, (byte) 17, (byte) 158, (byte) 204, (byte) 0, (byte) 0, (byte) 248, (byte) 8, (byte) 89, (byte) 129};
-			System.Guid iid = new System.Guid(iidBytes);
+			System.Guid iid = new System.Guid(new byte[] {150, 202, 76, 216, 226, 204, 210, 17, 158, 204, 0, 0, 248, 8, 89, 129});
 			// A failing HRESULT from the container surfaces as an exception here, before either
 			// field is assigned, and the calling add method's finally block still releases the
 			// lock.
 			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out tmpIConnectionPoint);
 			// Assigned only after the lookup succeeds, so an exception above leaves
 			// m_ConnectionPoint null and the next add tries Init again.
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmpIConnectionPoint;
+			this.m_ConnectionPoint = tmpIConnectionPoint;
 			// One list per connection. Every sink advised on this connection point goes in here
 			// whatever its event kind, and the list's size is what the remove methods use to
 			// decide when to release the connection.
@@ -81,8 +80,7 @@ namespace WMPLib
 			}
 			finally
 			{
-				// Exit sits in finally so the lock is released even when Init, Advise or the cast
-				// throws.
+				// Exit sits in finally so the lock is released even when Init or Advise throws.
 				System.Threading.Monitor.Exit(this);
 			}
 		}
