@@ -77,7 +77,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onblurDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -135,7 +135,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -162,7 +162,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onfocusDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -208,7 +208,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -234,7 +234,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onclickDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -279,7 +279,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -305,7 +305,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_ondblclickDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -348,7 +348,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -373,7 +373,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onmousedownDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -416,7 +416,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -441,7 +441,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onmouseupDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -484,7 +484,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -510,7 +510,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onmousemoveDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -553,7 +553,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -578,7 +578,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onmouseoverDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -621,7 +621,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -646,7 +646,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onmouseoutDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -689,7 +689,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -715,7 +715,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onkeypressDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -758,7 +758,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -783,7 +783,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onkeydownDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -826,7 +826,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -851,7 +851,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onkeyupDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -894,7 +894,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -1022,7 +1022,7 @@ namespace WMPLib
                 tmpSinkHelper.m_dwCookie = cookie;
                 tmpSinkHelper.m_onclickDelegate = TheDelegate;
                 m_aEventSinkHelpers.Add(tmpSinkHelper);
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
@@ -1069,7 +1069,7 @@ namespace WMPLib
                         } while (index < count);
                     }
                 }
-            } // finally
+            }
             finally
             {
                 System.Threading.Monitor.Exit(this);
