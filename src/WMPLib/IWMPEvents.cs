@@ -2,9 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-using System.Windows.Forms;
-using Microsoft.VisualBasic;
-
 namespace WMPLib
 {
     /// <summary>

@@ -3,8 +3,6 @@
  * matching public delegate field, which is assigned after construction.
  */
 using System.Runtime.InteropServices;
-using System.Runtime.Versioning;
-using System.Windows.Forms;
 
 namespace WMPLib
 {

@@ -10,7 +10,6 @@
  */
 namespace WMPLib
 {
-    using System.ComponentModel;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 

@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 namespace WMPLib
