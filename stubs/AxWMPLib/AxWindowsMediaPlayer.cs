@@ -1,8 +1,8 @@
 // Stand-in for the Windows Media Player ActiveX control (frmMain's wmp). Windows Media Player
 // can't run here, so this is a plain control that plays no sound: it opens the file that URL
 // names, reads its length from the MP3 frames it holds so far, and runs the position on a clock
-// while "playing". Every play state change goes through the first commit's
-// AxWindowsMediaPlayerEventMulticaster into PlayStateChange, as the real control's events do.
+// while "playing". Every play state change goes through AxWindowsMediaPlayerEventMulticaster
+// (src/AxWMPLib) into PlayStateChange, as the real control's events do.
 namespace AxWMPLib
 {
     using System;
