@@ -12,8 +12,8 @@ namespace WMPLib
   /// Unlike the other interfaces here, its methods carry no DispId, so callers reach every member
   /// only by its slot in the declared order.
   /// </summary>
-  [TypeLibType(256)]
-  [InterfaceType(1)]
+  [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
+  [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
   [Guid("56E2294F-69ED-4629-A869-AEA72C0DCC2C")]
   [ComVisible(true)]
   [ComImport]

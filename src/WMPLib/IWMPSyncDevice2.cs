@@ -15,7 +15,7 @@ namespace WMPLib
     /// slots in declaration order and the DispId values play no part in routing them.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType(((short)(256)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
     [System.Runtime.InteropServices.Guid("88AFB4B2-140A-44D2-91E6-4543DA467CD1")]
     [System.Runtime.InteropServices.ComVisible(true)]
