@@ -354,7 +354,8 @@ namespace GMusicBox
                             // When every song has played, or the flags were sized for another list,
                             // a new round sized to the playing list starts. Candidates are the
                             // indices of songs not yet played in it.
-                            if (Array.IndexOf(tags, false) == -1 || tags.Length != GetCurrentList().Length) tags = new bool[GetCurrentList().Length];
+                            int count = GetCurrentList().Length;
+                            if (Array.IndexOf(tags, false) == -1 || tags.Length != count) tags = new bool[count];
                             List<int> i1 = new List<int>();
                             for (int i = 0; i < tags.Length; i++)
                             {
